@@ -1,0 +1,264 @@
+using System;
+using Interop.NorveLin;
+using System.Threading;
+
+namespace Ave
+{
+    /// <summary>
+    /// Definition-update settings, sent to the service as a DefinitionUpdateConfig element.
+    /// </summary>
+    public class ThreatUpdates: Options //<ThreatDefinitionConfig>
+    {
+        public SpursConfig SpursConfiguration;
+
+        private bool _configChanged;
+
+        public System.DateTime LastUpdateDateTime
+        {
+            get;
+            set;
+        }
+
+        public bool CheckDefsOnStartup
+        {
+            get;
+            set;
+        }
+
+        public int UpdateInterval
+        {
+            get;
+            set;
+        }
+
+        public bool Enabled
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Sets the flag that Save polls, marking that the service has confirmed a new
+        /// configuration.
+        /// </summary>
+        private void ThreatDefsController_ThreatDefinitionsConfigChangeCB()
+        {
+            _configChanged = true;
+        }
+
+        public bool DefaultConfig
+        {
+            get;
+            set;
+        }
+
+        public string SchemaVersion
+        {
+            get;
+            set;
+        }
+
+        public override void Save()
+        {
+            // The flag is cleared before SetConfig, so only a confirmation that arrives after this
+            // send ends the wait.
+            _configChanged = false;
+            // SchemaVersion and DefaultConfig are written as fixed literals, so the properties of
+            // those names are not sent. {4} takes SpursConfiguration.ToString().
+            var configStr =
+                "<?xml version=\"1.0\" encoding=\"UTF-16\"?>\r\n" +
+                "<DefinitionUpdateConfig SchemaVersion=\"4.0.0\" DefaultConfig=\"false\" Enabled=\"{0}\" " +
+                "UpdateInterval=\"{1}\" CheckDefsOnStartup=\"{2}\" LastUpdateDateTime=\"{3}\">\r\n" +
+                "\t{4}\r\n" +
+                "\t</DefinitionUpdateConfig>";
+
+            using (var writer = new UnicodeStringWriter())
+            {
+                writer.Write(configStr, 
+                    BoolToStr(Enabled), 
+                    UpdateInterval, 
+                    BoolToStr(CheckDefsOnStartup), 
+                    DateTimeToWeirdDateTime(LastUpdateDateTime),
+                    SpursConfiguration);
+
+                ((ISBThreatDefinitions)Com.ThreatDefsController).SetConfig(writer.ToString());
+            } 
+            
+            // Blocks the calling thread with no timeout, polling every 50 ms, until the change
+            // callback sets the flag. On the UI thread the form stays unresponsive during the
+            // wait.
+            while(!_configChanged)
+                Thread.Sleep(50);
+        }
+    }
+
+    /// <summary>
+    /// Update-source settings, written as a SPURSConfig element nested inside
+    /// DefinitionUpdateConfig.
+    /// </summary>
+    public class SpursConfig
+    {
+        public string Vendor
+        {
+            get;
+            set;
+        }
+
+        public string Language
+        {
+            get;
+            set;
+        }
+
+        public string PackageType
+        {
+            get;
+            set;
+        }
+
+        public int ProductID
+        {
+            get;
+            set;
+        }
+
+        public string BaseURL
+        {
+            get;
+            set;
+        }
+
+        public int StageID
+        {
+            get;
+            set;
+        }
+
+        public override string ToString()
+        {
+            const string configStr =
+                "<SPURSConfig " +
+                "BaseURL=\"{0}\" " +
+                "ProductID=\"{1}\" " +
+                "StageID=\"{2}\" " +
+                "PackageType=\"{3}\" " +
+                "Language=\"{4}\" " +
+                "Vendor=\"{5}\"/>";
+
+            // Values are inserted without XML escaping, so a quote, "<" or "&" in a string
+            // property would make the document malformed.
+            return String.Format(configStr, BaseURL, ProductID, StageID, PackageType, Language, Vendor);
+        }
+    }
+
+    /// <summary>
+    /// Service, logging and proxy settings, sent as one ServiceConfig element with a nested
+    /// ProxySettings element.
+    /// </summary>
+    public class ServiceOptions: Options
+    {
+        public string Password                  { get; set; }
+        public string UserName                  { get; set; }
+        public string Port                      { get; set; }
+        public string Address                   { get; set; }
+        public string AuthType                  { get; set; }
+        public bool   UseAuth                   { get; set; }
+        public bool   ProxyEnabled              { get; set; }
+        public string Domain                    { get; set; }
+        public bool   DefaultConfig             { get; set; }
+        public int    LogLevel                  { get; set; }
+        public string SchemaVersion             { get; set; }
+        public int    FileCount                 { get; set; }
+        public int    RoloverSizeMb             { get; set; }
+        public bool   OptInToThreatNet          { get; set; }
+        public bool   OptInToThreatNetFiles     { get; set; }
+        public bool   EmailAv                   { get; set; }
+        public string LastLoggedInUser          { get; set; }
+        public bool   AllowAutoNet              { get; set; }
+        public bool   PowerSaveMode             { get; set; }
+        public string SiteId                    { get; set; }
+        public bool   LogToWindowsEvent         { get; set; }
+        public bool   HasAntiSpyware            { get; set; }
+        public bool   HasFirewall               { get; set; }
+
+        private bool _serviceConfigChanged = false;
+
+        private void ServiceController_ServiceConfigChangeCB()
+        {
+            _serviceConfigChanged = true;
+        }
+
+        #region Save
+        public override void Save()
+        {
+            // The flag is cleared before sending, so only a confirmation of this send ends the
+            // wait below.
+            _serviceConfigChanged = false;
+            // String values, including Password, are inserted unescaped into attributes and must
+            // not contain quotes, "<" or "&". RoloverSizeMb is written as RollOverSizeMB.
+            var configStr =
+                "<?xml version=\"1.0\" encoding=\"UTF-16\"?>" +
+                "<ServiceConfig " +
+                "SchemaVersion=\"{0}\" " +
+                "DefaultConfig=\"{1}\" " +
+                "LogLevel=\"{2}\" " +
+                "FileCount=\"{3}\" " +
+                "RollOverSizeMB=\"{4}\" " +
+                "OptInToThreatNet=\"{5}\" " +
+                "OptInToThreatNetUploadFiles=\"{6}\" " +
+                "EmailAV=\"{7}\" " +
+                "LastLoggedInUser=\"{8}\" " +
+                "AllowAutomaticInternetAccess=\"{9}\" " +
+                "PowerSaveMode=\"{10}\" " +
+                "SiteID=\"{11}\" " +
+                "LogToWindowsEventLog=\"{12}\" " +
+                "HasAntiSpyware=\"{13}\" " +
+                "HasFirewall=\"{14}\">" +
+                "\t<ProxySettings " +
+                "Enabled=\"{15}\" " +
+                "UseAuth=\"{16}\" " +
+                "AuthType=\"{17}\" " +
+                "Address=\"{18}\" " +
+                "Port=\"{19}\" " +
+                "UserName=\"{20}\" " +
+                "Password=\"{21}\" " +
+                "Domain=\"{22}\"/>" +
+                "</ServiceConfig>";
+
+            using (var writer = new UnicodeStringWriter())
+            {
+                writer.Write(configStr,
+                    SchemaVersion,
+                    BoolToStr(DefaultConfig),
+                    LogLevel,
+                    FileCount,
+                    RoloverSizeMb,
+                    BoolToStr(OptInToThreatNet),
+                    BoolToStr(OptInToThreatNetFiles),
+                    BoolToStr(EmailAv),
+                    LastLoggedInUser,
+                    BoolToStr(AllowAutoNet),
+                    BoolToStr(PowerSaveMode),
+                    SiteId,
+                    BoolToStr(LogToWindowsEvent),
+                    BoolToStr(HasAntiSpyware),
+                    BoolToStr(HasFirewall),
+                    BoolToStr(ProxyEnabled),
+                    BoolToStr(UseAuth),
+                    AuthType, 
+                    Address, 
+                    Port, 
+                    UserName, 
+                    Password, 
+                    Domain);
+
+                ((ISBService)Com.ServiceController).SetConfig(writer.ToString());
+            } //end using
+            
+            // Waits without a timeout, polling every 50 ms, for the service's change callback.
+            while(!_serviceConfigChanged)
+                Thread.Sleep(50);
+        }
+        #endregion Save
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Interop.NorveLin;
+
+namespace Ave
+{
+    /// <summary>
+    /// Lists the real-time protection history files, meaning those in the History folder whose
+    /// names start with "AP".
+    /// </summary>
+    public class ApHistory: OptionsHelper
+    {
+        public ApHistory(ComMethods com)
+        {
+            Files = new List<string>();
+            ApHistoryFiles = new List<ApHistFile>();
+            string temp = string.Empty;
+            ((ISBService)com.ServiceController).GetApplicationFolder(ref temp);
+            string finalDir = Path.Combine(temp, "History");
+            GetAllHistoryFiles(finalDir);
+            foreach (string file in Files)
+            {
+                // Missing or locked files are left out instead of being opened.
+                if (File.Exists(file) && !FileIsLocked(new FileInfo(file)))
+                {
+                    ApHistoryFiles.Add(new ApHistFile(file));
+                }
+            }
+        }
+
+        private void GetAllHistoryFiles(string path)
+        {
+            // Throws if the History folder is missing. Only files at the top level are listed.
+            string[] files = Directory.GetFiles(path);
+            foreach (string f in files)
+            {
+                string file = Path.GetFileName(f);
+                if (file != null && file.StartsWith("AP"))
+                {
+                    Files.Add(f);
+                }
+            }
+        }
+
+        #region Properties
+
+        private List<string> Files { get; set; }
+
+        public List<ApHistFile> ApHistoryFiles { get; set; }
+
+
+        #endregion
+    }
+}
