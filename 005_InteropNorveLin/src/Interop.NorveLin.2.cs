@@ -573,13 +573,14 @@ namespace Interop.NorveLin {
 			}
 		}
 		/// <summary>
-		/// entryVal is left as the caller passed it when no delegate is set. When a delegate is
-		/// set, it is passed as out and must be assigned by the handler.
+		/// entryVal is 0 when no delegate is set. When a delegate is set, it is passed as out and
+		/// must be assigned by the handler.
 		/// </summary>
-		public void GetLastInputTickCount(ref uint entryVal) {
+		public void GetLastInputTickCount(out uint entryVal) {
 			if (this.m_GetLastInputTickCountDelegate != null)
 				this.m_GetLastInputTickCountDelegate(out entryVal);
 			else {
+				entryVal = 0;
 			}
 		}
 		public void SocialWatchHistoryCB() {

@@ -59,6 +59,16 @@ namespace Interop.NorveLin
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void AddPid([System.Runtime.InteropServices.In] uint Pid, [System.Runtime.InteropServices.Out] out uint result);
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBActiveProtectionEvents_APPublishingCBEventHandler APPublishingCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBActiveProtectionEvents_APReportingCBEventHandler APReportingCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBActiveProtectionEvents_APStateChangeCBEventHandler APStateChangeCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBActiveProtectionEvents_APStatusChangeCBEventHandler APStatusChangeCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBActiveProtectionEvents_APConfigChangeCBEventHandler APConfigChangeCB;
     }
 
     /// <summary>
@@ -368,6 +378,18 @@ namespace Interop.NorveLin
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ScanTextForBadUrls([System.Runtime.InteropServices.In] Interop.NorveLin.SBEmailAV_TextEnum TextType, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.In] string Text, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.Out] out string BadUrlsXml);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_EmailAVStateChangeCB(_ISBEmailAVEvents_EmailAVStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_EmailAVStateChangeCB(_ISBEmailAVEvents_EmailAVStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_EmailAVConfigChangeCB(_ISBEmailAVEvents_EmailAVConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_EmailAVConfigChangeCB(_ISBEmailAVEvents_EmailAVConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_EmailAVNotifyCB(_ISBEmailAVEvents_EmailAVNotifyCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_EmailAVNotifyCB(_ISBEmailAVEvents_EmailAVNotifyCBEventHandler handler);
     }
 
     public enum SBEmailAV_ActionEnum
@@ -547,6 +569,38 @@ namespace Interop.NorveLin
         public virtual extern void FWResetStatistics();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void FWSimulatePublishingEvent([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.In] string FWEventXML);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWConfigChangeCB(_ISBFirewallEvents_FWConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWConfigChangeCB(_ISBFirewallEvents_FWConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWStatusChangeCB(_ISBFirewallEvents_FWStatusChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWStatusChangeCB(_ISBFirewallEvents_FWStatusChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWPublishingCB(_ISBFirewallEvents_FWPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWPublishingCB(_ISBFirewallEvents_FWPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWReportingCB(_ISBFirewallEvents_FWReportingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWReportingCB(_ISBFirewallEvents_FWReportingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWNetworkStatsCB(_ISBFirewallEvents_FWNetworkStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWNetworkStatsCB(_ISBFirewallEvents_FWNetworkStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWIDSStatsCB(_ISBFirewallEvents_FWIDSStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWIDSStatsCB(_ISBFirewallEvents_FWIDSStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWFilterStatsCB(_ISBFirewallEvents_FWFilterStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWFilterStatsCB(_ISBFirewallEvents_FWFilterStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_FWConnectionsCB(_ISBFirewallEvents_FWConnectionsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_FWConnectionsCB(_ISBFirewallEvents_FWConnectionsCBEventHandler handler);
     }
     
         

@@ -398,6 +398,18 @@ namespace Interop.NorveLin {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CancelUpdate();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ThreatDefMergeCB(_ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ThreatDefMergeCB(_ISBThreatDefinitionsEvents_ThreatDefMergeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ThreatDefinitionsConfigChangeCB(_ISBThreatDefinitionsEvents_ThreatDefinitionsConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ThreatDefinitionsConfigChangeCB(_ISBThreatDefinitionsEvents_ThreatDefinitionsConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ThreatDefinitionsPreUpdateCB(_ISBThreatDefinitionsEvents_ThreatDefinitionsPreUpdateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ThreatDefinitionsPreUpdateCB(_ISBThreatDefinitionsEvents_ThreatDefinitionsPreUpdateCBEventHandler handler);
     }
     
     /// <summary>
@@ -445,6 +457,10 @@ namespace Interop.NorveLin {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetConfig([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ConfigXml);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ConfigChangeCB(_ISBWSCEvents_ConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ConfigChangeCB(_ISBWSCEvents_ConfigChangeCBEventHandler handler);
     }
     
     /// <summary>
@@ -474,6 +490,26 @@ namespace Interop.NorveLin {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void WFResetToDefaults([System.Runtime.InteropServices.InAttribute()] SBFirewall_DefaultStateEnum fwMode, [System.Runtime.InteropServices.InAttribute()] sbyte DeleteUserDefinedRules);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ConfigChangeCB(_ISBWebFilterEvents_ConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ConfigChangeCB(_ISBWebFilterEvents_ConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_WebFilterStateChangeCB(_ISBWebFilterEvents_WebFilterStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_WebFilterStateChangeCB(_ISBWebFilterEvents_WebFilterStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_WebFilterStatsCB(_ISBWebFilterEvents_WebFilterStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_WebFilterStatsCB(_ISBWebFilterEvents_WebFilterStatsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_WebFilterPublishingCB(_ISBWebFilterEvents_WebFilterPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_WebFilterPublishingCB(_ISBWebFilterEvents_WebFilterPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_WebFilterReportingCB(_ISBWebFilterEvents_WebFilterReportingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_WebFilterReportingCB(_ISBWebFilterEvents_WebFilterReportingCBEventHandler handler);
     }
     
     /// <summary>

@@ -727,11 +727,11 @@ namespace Interop.NorveLin
         /// <summary>
         /// Wrapper for method ThreatDefinitionsPreUpdateCB
         /// </summary>
-        public void ThreatDefinitionsPreUpdateCB(ref sbyte result)
+        public void ThreatDefinitionsPreUpdateCB(out sbyte result)
         {
-            // With no delegate the result is left as the service set it. With a delegate, the out
-            // parameter forces the handler to assign a value, and that value goes back to the
-            // service through the ref argument.
+            // With no delegate the result is 0 (no cancel). With a delegate, the out parameter
+            // forces the handler to assign a value, and that value goes back to the service.
+            result = 0;
             if ((this.m_ThreatDefinitionsPreUpdateCBDelegate != null))
             {
                 this.m_ThreatDefinitionsPreUpdateCBDelegate(out result);

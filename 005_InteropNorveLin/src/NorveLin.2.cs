@@ -27,6 +27,26 @@ namespace Interop.NorveLin
         public virtual extern void DisableHIPS();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void HIPSSimulatePublishingEvent([In, MarshalAs(UnmanagedType.BStr)] string HIPSEventXML);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_HIPSConfigChangeCB(_ISBHIPSEvents_HIPSConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_HIPSConfigChangeCB(_ISBHIPSEvents_HIPSConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_HIPSStateChangeCB(_ISBHIPSEvents_HIPSStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_HIPSStateChangeCB(_ISBHIPSEvents_HIPSStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_HIPSPublishingCB(_ISBHIPSEvents_HIPSPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_HIPSPublishingCB(_ISBHIPSEvents_HIPSPublishingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_HIPSReportingCB(_ISBHIPSEvents_HIPSReportingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_HIPSReportingCB(_ISBHIPSEvents_HIPSReportingCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_HIPSStatsChangeCB(_ISBHIPSEvents_HIPSStatsChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_HIPSStatsChangeCB(_ISBHIPSEvents_HIPSStatsChangeCBEventHandler handler);
     }
 
     [ComImport, Guid("85300480-82AD-4892-9043-35D62E097D66"), ComSourceInterfaces("Interop.NorveLin._ISBLanGuardEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -64,6 +84,14 @@ namespace Interop.NorveLin
         public virtual extern void GetWindowsUpdateSettings(out sbyte Enabled, [ComAliasName("Interop.NorveLin.AutomaticUpdatesNotificationLevel")] out AutomaticUpdatesNotificationLevel NotificationLevel, out sbyte ReadOnly, out sbyte Required, [ComAliasName("Interop.NorveLin.AutomaticUpdatesScheduledInstallationDay")] out AutomaticUpdatesScheduledInstallationDay InstallDay, out int InstallTime);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetWindowsUpdateSettings([In] sbyte enable, [In, ComAliasName("Interop.NorveLin.AutomaticUpdatesNotificationLevel")] AutomaticUpdatesNotificationLevel NotificationLevel, [In, ComAliasName("Interop.NorveLin.AutomaticUpdatesScheduledInstallationDay")] AutomaticUpdatesScheduledInstallationDay InstallDay, [In] int InstallTime);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_LanGuardConfigChangeCB(_ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_LanGuardConfigChangeCB(_ISBLanGuardEvents_LanGuardConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_LanGuardStateChangeCB(_ISBLanGuardEvents_LanGuardStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_LanGuardStateChangeCB(_ISBLanGuardEvents_LanGuardStateChangeCBEventHandler handler);
     }
 
     [ComImport, Guid("8B404080-4780-4199-92ED-B05B61C657EE"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("Interop.NorveLin._ISBQuarantineEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
@@ -85,6 +113,10 @@ namespace Interop.NorveLin
         public virtual extern void GetQuarantineRecord([In, MarshalAs(UnmanagedType.BStr)] string quarantineId, [MarshalAs(UnmanagedType.BStr)] out string outQuarantineContents);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void QueryQuarantineID([In, Out, MarshalAs(UnmanagedType.BStr)] ref string outQuarantineId);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_QuarantineStateChangeCB(_ISBQuarantineEvents_QuarantineStateChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_QuarantineStateChangeCB(_ISBQuarantineEvents_QuarantineStateChangeCBEventHandler handler);
     }
 
     [ComImport, Guid("24CEBDF0-E1CC-4933-893E-F1D1A4078D97"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]

@@ -34,6 +34,14 @@ namespace Interop.NorveLin
         public virtual extern void IsActionAllowed([In] SBRegistration_ActionEnum Action);
         [DispId(0x640), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetNagFrequency(out int Days);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_RegistrationCodeStatusChangeCB(_ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_RegistrationCodeStatusChangeCB(_ISBRegistrationEvents_RegistrationCodeStatusChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ConfigChangeCB(_ISBRegistrationEvents_ConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ConfigChangeCB(_ISBRegistrationEvents_ConfigChangeCBEventHandler handler);
     }
 
     /// <summary>
@@ -140,6 +148,26 @@ namespace Interop.NorveLin
         public virtual extern void DeleteHistoryFile([MarshalAs(UnmanagedType.BStr), In] string HistoryFileName);
         [DispId(0x48a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void PurgeHistory([In] SBScanControl_HistoryTypeEnum historyType);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ScanProgressStateCB(_ISBScanControlEvents_ScanProgressStateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ScanProgressStateCB(_ISBScanControlEvents_ScanProgressStateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ScanProgressDetailsCB(_ISBScanControlEvents_ScanProgressDetailsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ScanProgressDetailsCB(_ISBScanControlEvents_ScanProgressDetailsCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ScanProgressDetailsCB_Ex(_ISBScanControlEvents_ScanProgressDetailsCB_ExEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ScanProgressDetailsCB_Ex(_ISBScanControlEvents_ScanProgressDetailsCB_ExEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_CleanerProgressCB(_ISBScanControlEvents_CleanerProgressCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_CleanerProgressCB(_ISBScanControlEvents_CleanerProgressCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_ScanControlConfigChangeCB(_ISBScanControlEvents_ScanControlConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_ScanControlConfigChangeCB(_ISBScanControlEvents_ScanControlConfigChangeCBEventHandler handler);
     }
 
     /// <summary>
@@ -373,6 +401,22 @@ namespace Interop.NorveLin
         public virtual extern void GetRunningProcsList([MarshalAs(UnmanagedType.BStr), Out] out string listXmlData);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x4a4)]
         public virtual extern void SaveSocialWatchHistory([In, MarshalAs(UnmanagedType.BStr)] string HistoryXml);
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_PrivateConfigChangeCBEventHandler PrivateConfigChangeCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_ServiceStateCBEventHandler ServiceStateCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_ServiceConfigChangeCBEventHandler ServiceConfigChangeCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_SystemErrorStateChangeCBEventHandler SystemErrorStateChangeCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_SystemEventNotifyCBEventHandler SystemEventNotifyCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_SendMsgToClientsCBEventHandler SendMsgToClientsCB;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_GetLastInputTickCountEventHandler GetLastInputTickCount;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _ISBServiceEvents_SocialWatchHistoryCBEventHandler SocialWatchHistoryCB;
     }
 
     /// <summary>
@@ -467,6 +511,18 @@ namespace Interop.NorveLin
         public virtual extern void SetConfig([In, MarshalAs(UnmanagedType.BStr)] string ConfigXml);
         [DispId(0x470), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CancelDownload();
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_SoftwareUpdateCB(_ISBSoftwareUpdatesEvents_SoftwareUpdateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_SoftwareUpdateCB(_ISBSoftwareUpdatesEvents_SoftwareUpdateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_SoftwareConfigChangeCB(_ISBSoftwareUpdatesEvents_SoftwareConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_SoftwareConfigChangeCB(_ISBSoftwareUpdatesEvents_SoftwareConfigChangeCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void add_SoftwarePreUpdateCB(_ISBSoftwareUpdatesEvents_SoftwarePreUpdateCBEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern void remove_SoftwarePreUpdateCB(_ISBSoftwareUpdatesEvents_SoftwarePreUpdateCBEventHandler handler);
     }
 
     /// <summary>

@@ -296,8 +296,8 @@ namespace Bo
       var request = WebRequest.Create( LabelSetup.BackofficeLink );
 
       string machineId = Helper.MySqlEscape( FingerPrint.MachineId );
-      int? custom1 = GetCustom1Key();
-      int? custom2 = GetCustom2Key();
+      int? custom1 = Helper.GetCustom1Key();
+      int? custom2 = Helper.GetCustom2Key();
       string postRequest;
       if ( custom1.HasValue && custom2.HasValue )
       // ReSharper disable once LocalizableElement
@@ -349,26 +349,6 @@ namespace Bo
 
         return false;
       }
-    }
-
-    private static int? GetCustom1Key()
-    {
-      // ReSharper disable once LocalizableElement
-      object key = Registry.GetValue( string.Format( "HKEY_CURRENT_USER\\Software\\{0}\\{1}", LabelSetup.CompanyName, LabelSetup.LabelName ), "Custom1",
-        null );
-      if ( key == null )
-        return null;
-      return Convert.ToInt32( key );
-    }
-
-    private static int? GetCustom2Key()
-    {
-      // ReSharper disable once LocalizableElement
-      object key = Registry.GetValue( string.Format( "HKEY_CURRENT_USER\\Software\\{0}\\{1}", LabelSetup.CompanyName, LabelSetup.LabelName ), "Custom2",
-        null );
-      if ( key == null )
-        return null;
-      return Convert.ToInt32( key );
     }
 
     public static DateTime ExpirationDate()
