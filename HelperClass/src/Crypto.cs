@@ -43,6 +43,39 @@ namespace HelperClass
         return reader.ReadToEnd();
     }
 
+    /// <summary>
+    /// CryptoAPI's CryptDeriveKey of a 192-bit TripleDES key from a SHA1 hash of the password,
+    /// which is what PasswordDeriveBytes.CryptDeriveKey("TripleDES", "SHA1", 192, iv) gives on
+    /// Windows (the salt is not used there). Mono has no CryptoAPI, so it is done here.
+    /// </summary>
+    public static byte[] CryptDeriveKey( byte[] password )
+    {
+      using ( var sha1 = SHA1.Create() )
+      {
+        byte[] hash = sha1.ComputeHash( password );
+        var inner = new byte[ 64 ];
+        var outer = new byte[ 64 ];
+        for ( int i = 0; i < 64; i++ )
+        {
+          byte b = i < hash.Length ? hash[ i ] : (byte)0;
+          inner[ i ] = (byte)( b ^ 0x36 );
+          outer[ i ] = (byte)( b ^ 0x5C );
+        }
+        var key = new byte[ 24 ];
+        Array.Copy( sha1.ComputeHash( inner ), key, 20 );
+        Array.Copy( sha1.ComputeHash( outer ), 0, key, 20, 4 );
+        for ( int i = 0; i < key.Length; i++ )
+        {
+          int bits = key[ i ] & 0xFE;
+          int ones = 0;
+          for ( int b = bits; b != 0; b >>= 1 )
+            ones += b & 1;
+          key[ i ] = (byte)( ones % 2 == 0 ? bits | 1 : bits );
+        }
+        return key;
+      }
+    }
+
     private static Aes CreateAes( byte[] salt )
     {
       var aes = Aes.Create();

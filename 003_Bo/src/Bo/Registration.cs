@@ -208,13 +208,13 @@ namespace Bo
     public static byte[] CreateHash( string key, string mac )
     {
       byte[] entropy = Encoding.Unicode.GetBytes( key );
-      byte[] pw = Encoding.Unicode.GetBytes( mac );
 
       var cryptoProvider = new TripleDESCryptoServiceProvider();
       try
       {
-        var pdb = new PasswordDeriveBytes(entropy, pw);
-        cryptoProvider.Key = pdb.CryptDeriveKey( "TripleDES", "SHA1", ( 192 ), cryptoProvider.IV );
+        // PasswordDeriveBytes( entropy, mac ).CryptDeriveKey( "TripleDES", "SHA1", 192, iv ) on
+        // Windows; Mono has no CryptoAPI.
+        cryptoProvider.Key = Crypto.CryptDeriveKey( entropy );
         return cryptoProvider.Key;
       }
       catch
