@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
+using System.Xml;
 using Interop.NorveLin;
 
 
@@ -43,8 +46,47 @@ namespace Ave
             Extensions = new List<ApExtension>();
             // Starts empty because GetConfig fills it through the ref parameter.
             string temp = "";
-            ((ISBActiveProtection)com.ActiveProtection).GetConfig(ref temp);
+            ((ISBActiveProtection)com.ActiveProtection).GetConfig(out temp);
             ParseResults(temp);
+            com.ActiveProtection.APConfigChangeCB += ActiveProtectionOnApConfigChangeCb;
+        }
+
+        /// <summary>
+        /// Reads the APConfig document in the form Save writes it; SuccessfullyParsed tells
+        /// whether it could be read.
+        /// </summary>
+        private void ParseResults(string config)
+        {
+            try
+            {
+                using (var rdr = XmlReader.Create(new StringReader(config), new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true }))
+                {
+                    while (rdr.Read())
+                    {
+                        if (rdr.NodeType != XmlNodeType.Element)
+                            continue;
+                        if (rdr.Name == "APConfig")
+                        {
+                            SchemaVersion = rdr.GetAttribute("SchemaVersion");
+                            DefaultConfig = StrToBool(rdr.GetAttribute("DefaultConfig"));
+                            Enabled = StrToBool(rdr.GetAttribute("Enabled"));
+                            ExcludeLowRiskThreats = StrToBool(rdr.GetAttribute("ExcludeLowRiskThreats"));
+                            KnownBadApplicationResponseEnum = StrToInt(rdr.GetAttribute("KnownBadApplicationResponseEnum"));
+                            SuspiciousApplicationResponseEnum = StrToInt(rdr.GetAttribute("SuspiciousApplicationResponseEnum"));
+                            IncludeQuarantineOption = StrToBool(rdr.GetAttribute("IncludeQuarantineOption"));
+                        }
+                        else if (rdr.Name == "Monitor")
+                            Monitors.Add(new ApMonitor(StrToInt(rdr.GetAttribute("Type")), StrToInt(rdr.GetAttribute("ActionEnum")), StrToBool(rdr.GetAttribute("Enabled"))));
+                        else if (rdr.Name == "UserExtension")
+                            Extensions.Add(new ApExtension(rdr.GetAttribute("Extension"), StrToInt(rdr.GetAttribute("Source")), StrToBool(rdr.GetAttribute("Enabled"))));
+                    }
+                }
+                SuccessfullyParsed = true;
+            }
+            catch (Exception)
+            {
+                SuccessfullyParsed = false;
+            }
         }
 
         public override void Save()

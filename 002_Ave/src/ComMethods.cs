@@ -71,7 +71,7 @@ namespace Ave
                 try
                 {
                     var test = new SBServiceClass();
-                    test.GetServiceState(ref state);
+                    test.GetServiceState(out state);
                     retVal = true;
                     break;
                 }
@@ -117,7 +117,7 @@ namespace Ave
                 // here.
                 sbyte isCustomScan = 0;
                 SBScanControl_StateEnum state = default(SBScanControl_StateEnum);
-                ScanController.GetScanState(ref state, ref isCustomScan);
+                ScanController.GetScanState(out state, out isCustomScan);
                 return state;
             }
         }
@@ -132,7 +132,7 @@ namespace Ave
                 SBActiveProtection_StatusEnum eStatus = default(SBActiveProtection_StatusEnum);
                 // State and status come from the same call. Reading ApState and then ApStatus
                 // makes two calls, and the two values may not match.
-                ActiveProtection.GetAPState(ref eState, ref eStatus);
+                ActiveProtection.GetAPState(out eState, out eStatus);
                 return eState;
             }
         }
@@ -145,7 +145,7 @@ namespace Ave
             {
                 SBActiveProtection_StateEnum eState = default(SBActiveProtection_StateEnum);
                 SBActiveProtection_StatusEnum eStatus = default(SBActiveProtection_StatusEnum);
-                ActiveProtection.GetAPState(ref eState, ref eStatus);
+                ActiveProtection.GetAPState(out eState, out eStatus);
                 return eStatus;
             }
         }
@@ -157,13 +157,13 @@ namespace Ave
         {
             switch (state)
             {
-                case SBActiveProtection_StateEnum.AP_STATE_UNSPECIFIED:
+                case SBActiveProtection_StateEnum.SBActiveProtection_StateUnspecified:
                     return Translation.Strings.ComMethods_StateToStr_Unspecified;
-                case SBActiveProtection_StateEnum.AP_STATE_DISABLED:
+                case SBActiveProtection_StateEnum.SBActiveProtection_StateDisabled:
                     return Translation.Strings.ComMethods_StateToStr_Disabled;
-                case SBActiveProtection_StateEnum.AP_STATE_ENABLED:
+                case SBActiveProtection_StateEnum.SBActiveProtection_StateEnabled:
                     return Translation.Strings.ComMethods_StateToStr_Enabled;
-                case SBActiveProtection_StateEnum.AP_STATE_SNOOZED:
+                case SBActiveProtection_StateEnum.SBActiveProtection_StateSnoozed:
                     return Translation.Strings.ComMethods_StateToStr_Snoozed;
                 default:
                     throw new ArgumentOutOfRangeException("state");
@@ -174,14 +174,14 @@ namespace Ave
         {
             switch (status)
             {
-                case SBActiveProtection_StatusEnum.AP_STATUS_UNSPECIFIED:
+                case SBActiveProtection_StatusEnum.SBActiveProtection_StatusUnspecified:
                     // Unspecified status shares its text with unspecified state.
                     return Translation.Strings.ComMethods_StateToStr_Unspecified;
-                case SBActiveProtection_StatusEnum.AP_STATUS_OK:
+                case SBActiveProtection_StatusEnum.SBActiveProtection_StatusOk:
                     return Translation.Strings.ComMethods_StatusToStr_OK;
-                case SBActiveProtection_StatusEnum.AP_STATUS_REBOOT_REQUIRED:
+                case SBActiveProtection_StatusEnum.SBActiveProtection_StatusRebootRequired:
                     return Translation.Strings.ComMethods_StatusToStr_Reboot_required;
-                case SBActiveProtection_StatusEnum.AP_STATUS_ERROR:
+                case SBActiveProtection_StatusEnum.SBActiveProtection_StatusError:
                     return Translation.Strings.ComMethods_StatusToStr_Error;
                 default:
                     throw new ArgumentOutOfRangeException("status");
@@ -192,9 +192,9 @@ namespace Ave
         {
             switch (eState)
             {
-                case SBEmailAV_StateEnum.EMAILAV_STATE_DISABLED:
+                case SBEmailAV_StateEnum.SBEmailAV_StateDisabled:
                     return Translation.Strings.ComMethods_StateToStr_Disabled;
-                case SBEmailAV_StateEnum.EMAILAV_STATE_ERROR:
+                case SBEmailAV_StateEnum.SBEmailAV_StateTDIDriverErrorBit:
                     return Translation.Strings.ComMethods_StatusToStr_Error;
                 default:
                     // Any email state other than disabled or error, including unknown values, is

@@ -28,7 +28,15 @@ namespace Ave
             }
         }
 
-    
+        public EmailConfig(ComMethods com)
+        {
+            _com = com;
+            string config;
+            ((ISBEmailAV)com.EmailAv).GetConfig(out config);
+            ParseResults(config);
+            com.EmailAv.add_EmailAVConfigChangeCB(EmailAv_EmailAVConfigChangeCB);
+        }
+
         /// <summary>
         /// Service callback that signals a saved configuration and releases the wait in Save.
         /// </summary>

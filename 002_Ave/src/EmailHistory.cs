@@ -20,7 +20,7 @@ namespace Ave
             string folder = string.Empty;
             // The folder comes from the service, so the constructor needs a live ComMethods. If
             // the service fails, the COM call throws here.
-            com.ServiceController.GetApplicationFolder(ref folder);
+            com.ServiceController.GetApplicationFolder(out folder);
             var path = Path.Combine(folder, "History");
             // A missing History folder makes Directory.GetFiles throw, so nothing is built.
             GetAllHistoryFiles(path);

@@ -18,7 +18,7 @@ namespace Ave
             Files = new List<string>();
             QuarantineFiles = new List<QuarantineFile>();
             string folder = string.Empty;
-            com.ServiceController.GetApplicationFolder(ref folder);
+            com.ServiceController.GetApplicationFolder(out folder);
             var path = Path.Combine(folder, "Quarantine");
             GetAllHistoryFiles(path);
 
@@ -132,9 +132,15 @@ namespace Ave
                     if (rdr.Name != @"fix")
                         continue;
 
-                    // Fix reads only the attributes at the current position, so the outer loop
-                    // keeps moving on its own.
+                    // Fix reads only the attributes at the current position; its attribute blocks
+                    // are read through a subtree reader, which leaves this reader on the fix end
+                    // tag, so the outer loop keeps moving on its own.
                     var fix = new Fix(rdr);
+                    using (var sub = rdr.ReadSubtree())
+                    {
+                        sub.MoveToContent();
+                        fix.ReadAttributes(sub.ReadInnerXml());
+                    }
                     Fixes.Add(fix);
                 }
             }

@@ -109,7 +109,7 @@ public class Risk
             Category = category;
             ThreatId = threatId;
             
-            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId,ref Found,ref AdviceDescription,ref ShortDescription,ref CategoryName,ref CustomData,ref ThreatData,ref AuthorUrl,ref TypeName,ref Author,ref CanQuarantine,ref OptionLevel,ref ThreatLevel,ref CategoryId,ref AdviseType);
+            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId,out Found,out AdviceDescription,out ShortDescription,out CategoryName,out CustomData,out ThreatData,out AuthorUrl,out TypeName,out Author,out CanQuarantine,out OptionLevel,out ThreatLevel,out CategoryId,out AdviseType);
             // AdviseType arrives as a uint and is cast to the cleaner action enum only to pick its
             // translated text.
             AdviseTypeStr = HelperClass.EnumTranslator.Translate((SBScanControl_CleanerActionEnum)AdviseType);
@@ -143,7 +143,7 @@ public class Risk
             // This overload never sets TraceType, Name or Category; they stay null.
             ThreatId = threatId;
 
-            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId, ref Found, ref AdviceDescription, ref ShortDescription, ref CategoryName, ref CustomData, ref ThreatData, ref AuthorUrl, ref TypeName, ref Author, ref CanQuarantine, ref OptionLevel, ref ThreatLevel, ref CategoryId, ref AdviseType);
+            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId, out Found, out AdviceDescription, out ShortDescription, out CategoryName, out CustomData, out ThreatData, out AuthorUrl, out TypeName, out Author, out CanQuarantine, out OptionLevel, out ThreatLevel, out CategoryId, out AdviseType);
             AdviseTypeStr = HelperClass.EnumTranslator.Translate((SBScanControl_CleanerActionEnum)AdviseType);
             ThreatLevelStr = HelperClass.EnumTranslator.TranslateThreatLevel((int)ThreatLevel);
 

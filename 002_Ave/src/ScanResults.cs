@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using Helper;
+using HelperClass;
 using Interop.NorveLin;
 
 namespace Ave
@@ -21,7 +21,7 @@ namespace Ave
         {
             Threats = new List<Threat>();
             string path = "";
-            com.ScanController.GetLastScanResultsPath(ref path);
+            com.ScanController.GetLastScanResultsPath(out path);
             if(!File.Exists(path))
             {
                 SuccessfullyParsed = false;
@@ -104,7 +104,7 @@ namespace Ave
                                         ScannedNtdllExport = StrToInt(rdr.GetAttribute("ntdllExport"));
                                         ScannedTosExport = StrToInt(rdr.GetAttribute("ntosExport"));
                                         ScannedHookIat = StrToInt(rdr.GetAttribute("hookIAT"));
-                                        ScannedHookIdt = StrToInt(rdr.GetAttribute("ignored"));
+                                        ScannedHookIdt = StrToInt(rdr.GetAttribute("hookIDT"));
                                         ScannedScanSysEnter = StrToInt(rdr.GetAttribute("scanSysEnter"));
                                         ScannedHookDevice = StrToInt(rdr.GetAttribute("hookDevice"));
                                         ScannedHookCodeSectionRing0 = StrToInt(rdr.GetAttribute("hookCodeSectionRing0"));
@@ -129,7 +129,7 @@ namespace Ave
                                         FoundNtdllExport = StrToInt(rdr.GetAttribute("ntdllExport"));
                                         FoundnTosExport = StrToInt(rdr.GetAttribute("ntosExport"));
                                         FoundHookIat = StrToInt(rdr.GetAttribute("hookIAT"));
-                                        FoundHookIdt = StrToInt(rdr.GetAttribute("ignored"));
+                                        FoundHookIdt = StrToInt(rdr.GetAttribute("hookIDT"));
                                         FoundScanSysEnter = StrToInt(rdr.GetAttribute("scanSysEnter"));
                                         FoundHookDevice = StrToInt(rdr.GetAttribute("hookDevice"));
                                         FoundHookCodeSectionRing0 = StrToInt(rdr.GetAttribute("hookCodeSectionRing0"));

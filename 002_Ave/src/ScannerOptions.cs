@@ -18,6 +18,88 @@ namespace Ave
         private bool _scanConfigChanged;
 
         /// <summary>
+        /// Reads the ScanConfig document in the form Save writes it: its attributes, the
+        /// schedules, the settings with their folders, the ignored threats and the known apps. A
+        /// document that does not parse throws.
+        /// </summary>
+        public ScannerOptions(ComMethods com)
+            : base(com)
+        {
+            _schedules = new List<ScanSchedule>();
+            _settings = new List<ScanSettings>();
+            IgnoredThreats = new List<IgnoredThreat>();
+            KnownApps = new List<KnownApp>();
+            string config;
+            ((ISBScanControl)com.ScanController).GetConfig(out config);
+            using (var rdr = XmlReader.Create(new StringReader(config), new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true }))
+            {
+                rdr.Read();
+                while (!rdr.EOF)
+                {
+                    if (rdr.NodeType == XmlNodeType.Element)
+                    {
+                        switch (rdr.Name)
+                        {
+                            case "ScanConfig":
+                                ReadScanConfig(rdr);
+                                break;
+                            case "ScanSchedule":
+                                _schedules.Add(new ScanSchedule(rdr));
+                                break;
+                            case "ScanSetting":
+                                _settings.Add(new ScanSettings(rdr));
+                                break;
+                            case "PathsToScan":
+                                _settings[_settings.Count - 1].ParseFolders(rdr);
+                                continue;
+                            case "IgnoredThreats":
+                                IgnoredThreatsDirty = StrToBool(rdr.GetAttribute("IsDirty"));
+                                ReadIgnoredThreats(rdr.ReadInnerXml());
+                                continue;
+                            case "ThreatCategoryActions":
+                                ThreatCategoryActionsDirty = StrToBool(rdr.GetAttribute("IsDirty"));
+                                break;
+                            case "KnownApps":
+                                KnownAppsDirty = StrToBool(rdr.GetAttribute("IsDirty"));
+                                ReadKnownApps(rdr.ReadInnerXml());
+                                continue;
+                        }
+                    }
+                    rdr.Read();
+                }
+            }
+            com.ScanController.add_ScanControlConfigChangeCB(ScanController_ScanConfigChangeCB);
+        }
+
+        private void ReadScanConfig(XmlReader rdr)
+        {
+            DefaultConfig = StrToBool(rdr.GetAttribute("DefaultConfig"));
+            DaysToKeepHistoryAndEventItems = StrToInt(rdr.GetAttribute("DaysToKeepHistoryAndEventItems"));
+            DaysToKeepQuarantinedItems = StrToInt(rdr.GetAttribute("DaysToKeepQuarantinedItems"));
+            MaxCheckFileLen = StrToInt(rdr.GetAttribute("MaxCheckFileLen"));
+            MinCheckFileLen = StrToInt(rdr.GetAttribute("MinCheckFileLen"));
+            ShowUserScanResultsScheduled = StrToBool(rdr.GetAttribute("ShowUserScanResultsScheduled"));
+            ShowUserScanResultsManual = StrToBool(rdr.GetAttribute("ShowUserScanResultsManual"));
+            ScanStartTimeWindowMinutes = StrToInt(rdr.GetAttribute("ScanStartTimeWindowMinutes"));
+            CheckForUpdatesBeforeScan = StrToBool(rdr.GetAttribute("CheckForUpdatesBeforeScan"));
+            MissedScanActionEnum = StrToInt(rdr.GetAttribute("MissedScanActionEnum"));
+            MissedScanDelayIntervalMinutes = StrToInt(rdr.GetAttribute("MissedScanDelayIntervalMinutes"));
+            NextScheduledScanDateTime = StrToDateTime(rdr.GetAttribute("NextScheduledScanDateTime"));
+            CookieDefaultAction = StrToInt(rdr.GetAttribute("CookieDefaultAction"));
+            LastScanDateTime = StrToDateTime(rdr.GetAttribute("LastScanDateTime"));
+            LastScanType = StrToInt(rdr.GetAttribute("LastScanType"));
+            ScanDetailCBIntervalMS = StrToInt(rdr.GetAttribute("ScanDetailCBIntervalMS"));
+            WakeupOnScheduledScan = StrToBool(rdr.GetAttribute("WakeupOnScheduledScan"));
+            SBCS_OPT_FIND_LOW_RISK = StrToBool(rdr.GetAttribute("SBCS_OPT_FIND_LOW_RISK"));
+            ScanUSBDrivesUponInsertion = StrToBool(rdr.GetAttribute("ScanUSBDrivesUponInsertion"));
+            InterruptActiveScanForUSBScan = StrToBool(rdr.GetAttribute("InterruptActiveScanForUSBScan"));
+            AllowUsersToRightClickScan = StrToBool(rdr.GetAttribute("AllowUsersToRightClickScan"));
+            UseAdvancedDetectionEngine = StrToBool(rdr.GetAttribute("UseAdvancedDetectionEngine"));
+            RemovalText = rdr.GetAttribute("RemovalText");
+            UseFileCacheManual = StrToBool(rdr.GetAttribute("UseFileCacheManual"));
+        }
+
+        /// <summary>
         /// Appends to IgnoredThreats, which must already exist; existing entries are kept, so
         /// reading the same fragment twice duplicates them.
         /// </summary>

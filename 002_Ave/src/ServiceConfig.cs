@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml;
 using Interop.NorveLin;
 using System.Threading;
 
@@ -12,6 +14,38 @@ namespace Ave
         public SpursConfig SpursConfiguration;
 
         private bool _configChanged;
+
+        /// <summary>
+        /// Reads the DefinitionUpdateConfig document in the form Save writes it; a document
+        /// without it throws.
+        /// </summary>
+        public ThreatUpdates(ComMethods com)
+            : base(com)
+        {
+            string config;
+            ((ISBThreatDefinitions)com.ThreatDefsController).GetConfig(out config);
+            using (var rdr = XmlReader.Create(new StringReader(config)))
+            {
+                rdr.ReadToFollowing("DefinitionUpdateConfig");
+                SchemaVersion = rdr.GetAttribute("SchemaVersion");
+                DefaultConfig = StrToBool(rdr.GetAttribute("DefaultConfig"));
+                Enabled = StrToBool(rdr.GetAttribute("Enabled"));
+                UpdateInterval = StrToInt(rdr.GetAttribute("UpdateInterval"));
+                CheckDefsOnStartup = StrToBool(rdr.GetAttribute("CheckDefsOnStartup"));
+                LastUpdateDateTime = StrToDateTime(rdr.GetAttribute("LastUpdateDateTime"));
+                rdr.ReadToFollowing("SPURSConfig");
+                SpursConfiguration = new SpursConfig
+                {
+                    BaseURL = rdr.GetAttribute("BaseURL"),
+                    ProductID = StrToInt(rdr.GetAttribute("ProductID")),
+                    StageID = StrToInt(rdr.GetAttribute("StageID")),
+                    PackageType = rdr.GetAttribute("PackageType"),
+                    Language = rdr.GetAttribute("Language"),
+                    Vendor = rdr.GetAttribute("Vendor")
+                };
+            }
+            com.ThreatDefsController.add_ThreatDefinitionsConfigChangeCB(ThreatDefsController_ThreatDefinitionsConfigChangeCB);
+        }
 
         public System.DateTime LastUpdateDateTime
         {
@@ -182,6 +216,46 @@ namespace Ave
         public bool   HasFirewall               { get; set; }
 
         private bool _serviceConfigChanged = false;
+
+        /// <summary>
+        /// Reads the ServiceConfig document and its ProxySettings in the form Save writes them; a
+        /// document without them throws.
+        /// </summary>
+        public ServiceOptions(ComMethods com)
+            : base(com)
+        {
+            string config;
+            ((ISBService)com.ServiceController).GetConfig(out config);
+            using (var rdr = XmlReader.Create(new StringReader(config)))
+            {
+                rdr.ReadToFollowing("ServiceConfig");
+                SchemaVersion = rdr.GetAttribute("SchemaVersion");
+                DefaultConfig = StrToBool(rdr.GetAttribute("DefaultConfig"));
+                LogLevel = StrToInt(rdr.GetAttribute("LogLevel"));
+                FileCount = StrToInt(rdr.GetAttribute("FileCount"));
+                RoloverSizeMb = StrToInt(rdr.GetAttribute("RollOverSizeMB"));
+                OptInToThreatNet = StrToBool(rdr.GetAttribute("OptInToThreatNet"));
+                OptInToThreatNetFiles = StrToBool(rdr.GetAttribute("OptInToThreatNetUploadFiles"));
+                EmailAv = StrToBool(rdr.GetAttribute("EmailAV"));
+                LastLoggedInUser = rdr.GetAttribute("LastLoggedInUser");
+                AllowAutoNet = StrToBool(rdr.GetAttribute("AllowAutomaticInternetAccess"));
+                PowerSaveMode = StrToBool(rdr.GetAttribute("PowerSaveMode"));
+                SiteId = rdr.GetAttribute("SiteID");
+                LogToWindowsEvent = StrToBool(rdr.GetAttribute("LogToWindowsEventLog"));
+                HasAntiSpyware = StrToBool(rdr.GetAttribute("HasAntiSpyware"));
+                HasFirewall = StrToBool(rdr.GetAttribute("HasFirewall"));
+                rdr.ReadToFollowing("ProxySettings");
+                ProxyEnabled = StrToBool(rdr.GetAttribute("Enabled"));
+                UseAuth = StrToBool(rdr.GetAttribute("UseAuth"));
+                AuthType = rdr.GetAttribute("AuthType");
+                Address = rdr.GetAttribute("Address");
+                Port = rdr.GetAttribute("Port");
+                UserName = rdr.GetAttribute("UserName");
+                Password = rdr.GetAttribute("Password");
+                Domain = rdr.GetAttribute("Domain");
+            }
+            com.ServiceController.ServiceConfigChangeCB += ServiceController_ServiceConfigChangeCB;
+        }
 
         private void ServiceController_ServiceConfigChangeCB()
         {

@@ -33,7 +33,7 @@ namespace Ave
             Stats = new Dictionary<DateTime, int>();
             Com = com;
             string dir = string.Empty;
-            Com.ServiceController.GetApplicationFolder(ref dir);
+            Com.ServiceController.GetApplicationFolder(out dir);
             // The folder string is joined directly to the file name, so the service must return it
             // with a trailing separator.
             ConfFile = string.Format(@"{0}{1}.XML", dir, file);

@@ -18,7 +18,7 @@ namespace Ave
             Files = new List<string>();
             EventFiles = new List<EventFile>();
             string folder = string.Empty;
-            com.ServiceController.GetApplicationFolder(ref folder);
+            com.ServiceController.GetApplicationFolder(out folder);
             var path = Path.Combine(folder, "Events");
             GetAllHistoryFiles(path);
 
@@ -89,21 +89,22 @@ namespace Ave
         public string SchemaVersion { get; set; }
         /// <summary>
         /// The timestamp is read from the file name rather than the XML. The name must be a
-        /// two-letter prefix followed by 16 digits in the form yyyyMMddHHmmss plus two more.
+        /// two-letter prefix followed by the digits yyyyMMddHHmmss; any digits after them are
+        /// not part of the time.
         /// </summary>
         public DateTime DateCreated
         {
             get
             {
-                // For the name "EV2013052114302599", the 16 characters from index 2 are
-                // "2013052114302599". The inserts below turn them into "2013-05-21 14:30:2599".
-                var dateTime = _fileName.Substring(2, 16);
+                // For the name "EV2013052114302599", the 14 characters from index 2 are
+                // "20130521143025". The inserts below turn them into "2013-05-21 14:30:25".
+                var dateTime = _fileName.Substring(2, 14);
                 // Each index counts the characters already inserted, so the order of these inserts
                 // matters.
                 dateTime = dateTime.Insert(4, "-");
                 dateTime = dateTime.Insert(7, "-");
                 dateTime = dateTime.Insert(10, " ");
-                // A name shorter than 18 characters makes Substring throw
+                // A name shorter than 16 characters makes Substring throw
                 // ArgumentOutOfRangeException.
                 dateTime = dateTime.Insert(13, ":");
                 dateTime = dateTime.Insert(16, ":");

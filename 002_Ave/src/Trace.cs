@@ -1,5 +1,5 @@
 using System.Xml;
-using Helper;
+using HelperClass;
 using Interop.NorveLin;
 
 namespace Ave

@@ -16,7 +16,7 @@ namespace Ave
             Files = new List<string>();
             ServiceHistoryFiles = new List<ServiceHistFile>();
             string temp = string.Empty;
-            ((ISBService)com.ServiceController).GetApplicationFolder(ref temp);
+            ((ISBService)com.ServiceController).GetApplicationFolder(out temp);
             string finalDir = Path.Combine(temp, "History");
             GetAllHistoryFiles(finalDir);
             foreach (string file in Files)

@@ -20,6 +20,42 @@ namespace InstCtrl
         private static DateTime _lastStatus = DateTime.Now;
 
         private static SBThreatDefinitions_StatusEnum _status;
+
+        /// <summary>
+        /// install|uninstall [custom1 [custom2]]: installation statistics; startstop: the start and
+        /// stop time statistics; update: a definitions update, with progress lines on stdout.
+        /// </summary>
+        static int Main(string[] args)
+        {
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "install":
+                    Send(args, "1");
+                    return 0;
+                case "uninstall":
+                    Send(args, "0");
+                    return 0;
+                case "startstop":
+                    SendStartStop();
+                    return 0;
+                case "update":
+                    _com = new ComMethods();
+                    _com.ThreatDefsController.add_ThreatDefMergeCB(OnThreatDefsUpdate);
+                    _com.ThreatDefsController.SPURSCheckForUpdate();
+                    using (new System.Threading.Timer(state => timer_Tick(null, EventArgs.Empty), null, 10000, 10000))
+                    {
+                        while (_status != SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Done && _status != SBThreatDefinitions_StatusEnum.SBThreatDefinitions_NoUpdateNeeded
+                            && _status != SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Cancelled && _status != SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Failed
+                            && _status != SBThreatDefinitions_StatusEnum.SBThreatDefinitions_NotAllowed)
+                            Thread.Sleep(100);
+                    }
+                    Console.WriteLine(_status);
+                    return _status == SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Done || _status == SBThreatDefinitions_StatusEnum.SBThreatDefinitions_NoUpdateNeeded ? 0 : 1;
+                default:
+                    Console.Error.WriteLine("usage: InstCtrl.exe install|uninstall [custom1 [custom2]] | startstop | update");
+                    return 2;
+            }
+        }
         #region Addinatorclass
         private static void Send(string[] args, string install)
         {

@@ -46,18 +46,13 @@ namespace BackOffice
       string line = path + "\t" + body.Replace( "\r", "\\r" ).Replace( "\n", "\\n" );
       Console.WriteLine( line );
       File.AppendAllText( records, line + Environment.NewLine );
-      switch ( body.Split( '&' )[ 0 ] )
-      {
-      case "installstats=1":
-      case "startstop=1":
-      case "bugreport=1":
-      case "startupstats=1":
-        return "1";
-      case "all=1":
+      string[] fields = body.Split( '&' );
+      if ( Array.IndexOf( fields, "all=1" ) >= 0 )
         return File.ReadAllText( configuration );
-      default:
-        return "0";
-      }
+      foreach ( string kind in new[] { "installstats=1", "startstop=1", "bugreport=1", "startupstats=1" } )
+        if ( Array.IndexOf( fields, kind ) >= 0 )
+          return "1";
+      return "0";
     }
   }
 }
