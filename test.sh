@@ -7,13 +7,20 @@ dotnet build Security.slnx -nologo -v q || exit 1
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 home=$(mktemp -d)
 log=$(mktemp)
-HOME="$home" mono "$runner" tests/bin/Debug/net48/Tests.dll 2>&1 | tee "$log"
-summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
-total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
-failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
-errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
-skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
-if [ -z "$summary" ]; then total=0; failed=1; errors=0; skipped=0; fi
-failed=$((failed + errors))
+engine="$PWD/stubs/Engine/bin/Debug/net48"
+tests="$PWD/tests/bin/Debug/net48/Tests.dll"
+run() {
+  (cd "$home" && HOME="$home" MONO_CONFIG="$engine/mono.config" ENGINE_ASSEMBLY="$engine/Engine.dll" mono "$runner" "$tests" "$@") 2>&1 | tee -a "$log"
+}
+# The tests that hold the engine's COM objects run without a test AppDomain: Mono crashes when it
+# unloads a domain that still holds them. The others need their AppDomain's config (Tests.dll.config).
+run -noclass Tests.EngineTests
+run -noappdomain -class Tests.EngineTests
+total=0; failed=0; skipped=0; runs=0
+while read -r line; do
+  n() { sed -E "s/.*$1: ([0-9]+).*/\\1/" <<<"$line"; }
+  total=$((total + $(n Total))); failed=$((failed + $(n Failed) + $(n Errors))); skipped=$((skipped + $(n Skipped))); runs=$((runs + 1))
+done < <(grep -E "Total: [0-9]+" "$log")
+[ "$runs" -eq 2 ] || failed=$((failed + 1))
 echo "$((total - failed - skipped)) passed, $failed failed"
 [ "$failed" -eq 0 ] && [ "$total" -gt 0 ]

@@ -9,9 +9,10 @@ namespace Tests
 {
   public class AveFileTests
   {
-    private static string Data( string name )
+    /// <summary>A file of tests/data, beside the test assembly (where it was built, not a shadow copy).</summary>
+    internal static string Data( string name )
     {
-      return Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "data", name );
+      return Path.Combine( Path.GetDirectoryName( new Uri( typeof( AveFileTests ).Assembly.CodeBase ).LocalPath ), "data", name );
     }
 
     private static XmlReader Reader( string xml )

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Tests
@@ -19,6 +20,7 @@ namespace Tests
         RedirectStandardOutput = true,
         WorkingDirectory = _folder
       };
+      start.EnvironmentVariables[ "ENGINE_FOLDER" ] = Path.Combine( _folder, "engine" );
       using ( var process = Process.Start( start ) )
       {
         string output = process.StandardOutput.ReadToEnd();
@@ -50,6 +52,16 @@ namespace Tests
         Assert.DoesNotContain( "custom1", posts[ 1 ] );
         Assert.Contains( "Input string was not in a correct format", ExceptionLog );
       }
+    }
+
+    [Fact]
+    public void UpdatePrintsProgressUntilDoneThenNeedsNone()
+    {
+      string[] lines = Run( "update" ).Split( '\n' );
+      Assert.Equal( "SBThreatDefinitions_Done", lines[ lines.Length - 1 ] );
+      Assert.Matches( "^_3176_1024-[0-9a-f-]{36}$", lines[ 1 ] );
+      Assert.Matches( "^_3176_3176-", lines[ lines.Length - 2 ] );
+      Assert.Equal( "SBThreatDefinitions_NoUpdateNeeded", Run( "update" ).Split( '\n' ).Last() );
     }
 
     [Fact]
