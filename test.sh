@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests under Mono. Ends with "N passed, N failed" and fails when
+# Builds everything and runs all tests under Mono, on an Xvfb display. Ends with "N passed, N failed" and fails when
 # a test fails.
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -10,7 +10,7 @@ log=$(mktemp)
 engine="$PWD/stubs/Engine/bin/Debug/net48"
 tests="$PWD/tests/bin/Debug/net48/Tests.dll"
 run() {
-  (cd "$home" && HOME="$home" MONO_CONFIG="$engine/mono.config" ENGINE_ASSEMBLY="$engine/Engine.dll" mono "$runner" "$tests" "$@") 2>&1 | tee -a "$log"
+  (cd "$home" && HOME="$home" MONO_CONFIG="$engine/mono.config" ENGINE_ASSEMBLY="$engine/Engine.dll" xvfb-run -a mono "$runner" "$tests" "$@") 2>&1 | tee -a "$log"
 }
 # The tests that hold the engine's COM objects run without a test AppDomain: Mono crashes when it
 # unloads a domain that still holds them. The others need their AppDomain's config (Tests.dll.config).
