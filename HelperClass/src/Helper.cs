@@ -21,7 +21,7 @@ namespace HelperClass
     {
       if ( value == null )
         return null;
-      return Regex.Replace( value, @"[\x00'""\b\n\r\t\x1A\\%_]", match =>
+      return Regex.Replace( value, @"[\x00'""\b\n\r\t\x1A\\]", match =>
       {
         switch ( match.Value )
         {
