@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests under Mono, on an Xvfb display. Ends with "N passed, N failed" and fails when
-# a test fails.
+# Builds everything and runs all tests under Mono, on an Xvfb display. Ends with
+# "N passed, N failed" and fails when a test fails.
 set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build Security.slnx -nologo -v q || exit 1
@@ -17,8 +17,8 @@ run() {
 run -noclass Tests.EngineTests
 run -noappdomain -class Tests.EngineTests
 total=0; failed=0; skipped=0; runs=0
+n() { sed -E "s/.*$1: ([0-9]+).*/\\1/" <<<"$line"; }
 while read -r line; do
-  n() { sed -E "s/.*$1: ([0-9]+).*/\\1/" <<<"$line"; }
   total=$((total + $(n Total))); failed=$((failed + $(n Failed) + $(n Errors))); skipped=$((skipped + $(n Skipped))); runs=$((runs + 1))
 done < <(grep -E "Total: [0-9]+" "$log")
 [ "$runs" -eq 2 ] || failed=$((failed + 1))
