@@ -1,8 +1,8 @@
 // Uses 001_part as the tray program does: a window with an ActionButton that reports its clicks
-// (it closes after the seconds given, 10 by default), then each dialog in turn. The dialogs read
-// their texts through the obfuscator's hidden string table, whose stand-in decodes nothing, so
-// they are expected to stop there.
+// (it closes after the seconds given, 10 by default), then shows each dialog in turn and prints what
+// its labels show: the data it is given, and its hidden texts as the numbers that j gives.
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Ave;
@@ -26,7 +26,7 @@ internal static class Program
     Try( "ConfirmPromptForm", () => new ConfirmPromptForm( "definitions 2" ) );
     Try( "RiskAlertForm", () => new RiskAlertForm( new ApReporting( "<APEvent EventTypeEnum=\"2\" MonitorID=\"1\" RecommendScan=\"true\" EventDateTime=\"2026-12-13T10:00:00\">"
       + "<FileMonitor FilePath=\"/tmp/bad.exe\" KnownAsEnum=\"2\" ThreatID=\"4242\"/></APEvent>" ), null ) );
-    Try( "ThreatDetailsForm", () => new ThreatDetailsForm( null, "scan", "detail" ) );
+    Try( "ThreatDetailsForm", () => new ThreatDetailsForm( null, "scan", "detail text" ) );
     Try( "UpdateProgressForm", () => new UpdateProgressForm( null, false ) );
   }
 
@@ -35,7 +35,12 @@ internal static class Program
     try
     {
       using ( Form dialog = open() )
-        Console.WriteLine( "{0}: opened", name );
+      {
+        dialog.Show();
+        Application.DoEvents();
+        Console.WriteLine( "{0}: opened, labels: {1}", name, string.Join( " | ", dialog.Controls.OfType<Label>().Select( label => label.Text ) ) );
+        dialog.Close();
+      }
     }
     catch ( Exception exception )
     {

@@ -1,6 +1,7 @@
 // Stand-in for the Krypton toolkit (ComponentFactory.Krypton.Toolkit), which NuGet does not serve
 // here: KryptonWrapLabel and KryptonButton on Windows Forms' Label and Button, with the members
-// that 001_part uses. A StateCommon font or text colour that is set is given to the control.
+// that 001_part uses. A StateCommon font or text colour that is set is given to the control; a
+// wrap label shows its parent's background behind its text.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,6 +12,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonWrapLabel()
         {
             StateCommon = new LabelStateCommon(this);
+            BackColor = Color.Transparent;
         }
 
         public LabelStateCommon StateCommon { get; private set; }
