@@ -221,25 +221,6 @@ namespace Tests
     }
 
     [Fact]
-    public void UpdateCancelledWhileDownloadingKeepsTheInstalledDefinitions()
-    {
-      var states = new List<SBThreatDefinitions_StatusEnum>();
-      var finished = new ManualResetEvent( false );
-      _com.ThreatDefsController.add_ThreatDefMergeCB( ( version, status, size, downloaded ) =>
-      {
-        states.Add( status );
-        if ( status == SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Downloading )
-          _com.ThreatDefsController.CancelUpdate();
-        if ( status == SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Cancelled )
-          finished.Set();
-      } );
-      _com.ThreatDefsController.SPURSCheckForUpdate();
-      Assert.True( finished.WaitOne( 10000 ) );
-      Assert.Equal( new[] { SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Starting_Manual, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Downloading, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Cancelled }, states.ToArray() );
-      Assert.Equal( 0, new Risk( 5001, _com ).Found );
-    }
-
-    [Fact]
     public void StalledUpdateIsAskedForAgainAfterThreeMinutes()
     {
       Type program = Type.GetType( "InstCtrl.Program, InstCtrl", true );

@@ -44,7 +44,7 @@ namespace Ave
         {
             Monitors = new List<ApMonitor>();
             Extensions = new List<ApExtension>();
-            // Starts empty because GetConfig fills it through the ref parameter.
+            // GetConfig fills it through the out parameter.
             string temp = "";
             ((ISBActiveProtection)com.ActiveProtection).GetConfig(out temp);
             ParseResults(temp);

@@ -53,8 +53,7 @@ namespace Ave
     {
         private string _fileName;
         /// <summary>
-        /// Filled by ReadFix. ReadAttributes is never called on these Fix objects, so OriginalAttr
-        /// and QuarantineAttr stay null.
+        /// Filled by ReadFix, which has each Fix read its attributes (OriginalAttr, QuarantineAttr).
         /// </summary>
         public List<Fix> Fixes = new List<Fix>();
 

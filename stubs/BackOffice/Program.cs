@@ -1,9 +1,10 @@
 // Stand-in for the back-office server, which can't be had here. A small HTTP server on
 // localhost that answers the form posts of InstCtrl and Bo:
 //   every post is printed and appended to the records file as one line "path<TAB>body";
-//   statistics (installstats, startstop) and reports (bugreport, startupstats): answered "1";
+//   key checks, activations and expiry-date queries: refused, "0" (a licence server's stand-in),
+//   whatever else the post holds;
 //   the online configuration (all=1): the JSON of the configuration file, read at each request;
-//   key checks, activations and expiry-date queries: refused, "0" (a licence server's stand-in).
+//   statistics (installstats, startstop) and reports (bugreport, startupstats): answered "1".
 // Usage: BackOffice.exe <port> <records file> [<configuration json>]
 using System;
 using System.IO;
@@ -47,6 +48,9 @@ namespace BackOffice
       Console.WriteLine( line );
       File.AppendAllText( records, line + Environment.NewLine );
       string[] fields = body.Split( '&' );
+      foreach ( string kind in new[] { "keychecking=1", "activate=1", "expirationdate=1" } )
+        if ( Array.IndexOf( fields, kind ) >= 0 )
+          return "0";
       if ( Array.IndexOf( fields, "all=1" ) >= 0 )
         return File.ReadAllText( configuration );
       foreach ( string kind in new[] { "installstats=1", "startstop=1", "bugreport=1", "startupstats=1" } )

@@ -115,23 +115,15 @@ namespace Engine
             {
                 ConnectionPoint point;
                 if (!_points.TryGetValue(riid, out point))
-                    _points.Add(riid, point = new ConnectionPoint(riid, this));
+                    _points.Add(riid, point = new ConnectionPoint());
                 connectionPoint = point;
             }
         }
 
         private sealed class ConnectionPoint : IConnectionPoint
         {
-            private readonly Guid _iid;
-            private readonly IConnectionPointContainer _container;
             private readonly Dictionary<int, object> _sinks = new Dictionary<int, object>();
             private int _nextCookie = 1;
-
-            public ConnectionPoint(Guid iid, IConnectionPointContainer container)
-            {
-                _iid = iid;
-                _container = container;
-            }
 
             public object[] Sinks
             {
@@ -155,12 +147,12 @@ namespace Engine
 
             public void GetConnectionInterface(out Guid iid)
             {
-                iid = _iid;
+                throw new NotSupportedException();
             }
 
             public void GetConnectionPointContainer(out IConnectionPointContainer container)
             {
-                container = _container;
+                throw new NotSupportedException();
             }
 
             public void EnumConnections(out IEnumConnections connections)

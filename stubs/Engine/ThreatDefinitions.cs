@@ -2,7 +2,7 @@
 // data is threats.xml (the application folder's, else the shipped default). An update fetches
 // threats.xml from the folder that the stored DefinitionUpdateConfig's SPURSConfig BaseURL names
 // (a path, relative to this assembly's folder, or a file: URL), raising ThreatDefMergeCB with its
-// real sizes and states; CancelUpdate stops it.
+// real sizes and states.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +17,6 @@ namespace Engine
     public partial class ThreatDefinitions : EngineObject
     {
         private const int ChunkSize = 1024;
-        private volatile bool _cancel;
         private int _running;
 
         internal static IEnumerable<XElement> Threats()
@@ -78,7 +77,6 @@ namespace Engine
         {
             if (Interlocked.CompareExchange(ref _running, 1, 0) != 0)
                 return;
-            _cancel = false;
             new Thread(() =>
             {
                 try
@@ -90,11 +88,6 @@ namespace Engine
                     _running = 0;
                 }
             }) { IsBackground = true }.Start();
-        }
-
-        public void CancelUpdate()
-        {
-            _cancel = true;
         }
 
         private void Merge(uint version, SBThreatDefinitions_StatusEnum status, uint size, uint downloaded)
@@ -133,11 +126,6 @@ namespace Engine
                 int read;
                 while ((read = stream.Read(chunk, 0, chunk.Length)) > 0)
                 {
-                    if (_cancel)
-                    {
-                        Merge(version, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Cancelled, size, (uint)downloaded.Length);
-                        return;
-                    }
                     downloaded.Write(chunk, 0, read);
                     Merge(version, SBThreatDefinitions_StatusEnum.SBThreatDefinitions_Downloading, size, (uint)downloaded.Length);
                 }

@@ -76,6 +76,7 @@ namespace Engine
         void ISBThreatDefinitions.GetDefFreshness(out sbyte bDefsAreFresh) { throw new NotSupportedException(); }
         void ISBThreatDefinitions.ReportClientUpdateStatus(SBThreatDefinitions_StatusEnum clientUpdateStatus) { throw new NotSupportedException(); }
         void ISBThreatDefinitions.SPURSForceFullUpdate() { throw new NotSupportedException(); }
+        void ISBThreatDefinitions.CancelUpdate() { throw new NotSupportedException(); }
         void ISBThreatDefinitions.ApplyThreatUpdate(string PathToThreatUpdate) { throw new NotSupportedException(); }
         void ISBThreatDefinitions.ApplyThreatUpdateBlocking(string PathToThreatUpdate) { throw new NotSupportedException(); }
         void ISBThreatDefinitions.QueryFilePath(string filePath, out SBThreatDefinitions_KnownTypeEnum knownType) { throw new NotSupportedException(); }
