@@ -36,7 +36,7 @@ namespace Tests
       using ( var form = new RiskAlertForm( reporting, null ) )
       {
         form.Show();
-        string[] texts = form.Controls.OfType<Label>().Select( label => label.Text ).ToArray();
+        string[] texts = LabelTexts( form );
         Assert.Contains( shownPath, texts );
         Assert.DoesNotContain( shownPath == "/tmp/file.exe" ? "/usr/bin/parent" : "/tmp/file.exe", texts );
       }
@@ -48,7 +48,7 @@ namespace Tests
       using ( var form = new ThreatDetailsForm( null, "scan", "detail text" ) )
       {
         form.Show();
-        string[] texts = form.Controls.OfType<Label>().Select( label => label.Text ).ToArray();
+        string[] texts = LabelTexts( form );
         Assert.Contains( "scan", texts );
         Assert.Contains( "detail text", texts );
       }
@@ -68,6 +68,11 @@ namespace Tests
         buttons[ 1 ].PerformClick();
         Assert.Equal( DialogResult.No, form.DialogResult );
       }
+    }
+
+    private static string[] LabelTexts( Form form )
+    {
+      return form.Controls.OfType<Label>().Select( label => label.Text ).ToArray();
     }
   }
 }

@@ -8,6 +8,7 @@
 // Usage: BackOffice.exe <port> <records file> [<configuration json>]
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 
@@ -48,15 +49,11 @@ namespace BackOffice
       Console.WriteLine( line );
       File.AppendAllText( records, line + Environment.NewLine );
       string[] fields = body.Split( '&' );
-      foreach ( string kind in new[] { "keychecking=1", "activate=1", "expirationdate=1" } )
-        if ( Array.IndexOf( fields, kind ) >= 0 )
-          return "0";
-      if ( Array.IndexOf( fields, "all=1" ) >= 0 )
+      if ( fields.Intersect( new[] { "keychecking=1", "activate=1", "expirationdate=1" } ).Any() )
+        return "0";
+      if ( fields.Contains( "all=1" ) )
         return File.ReadAllText( configuration );
-      foreach ( string kind in new[] { "installstats=1", "startstop=1", "bugreport=1", "startupstats=1" } )
-        if ( Array.IndexOf( fields, kind ) >= 0 )
-          return "1";
-      return "0";
+      return fields.Intersect( new[] { "installstats=1", "startstop=1", "bugreport=1", "startupstats=1" } ).Any() ? "1" : "0";
     }
   }
 }
