@@ -38,7 +38,9 @@ namespace Tests
       Assert.Equal( "01:02:07", results.ShortDurationStr );
       Assert.Equal( "1 hours 2 minutes 7", results.LongDurationStr );
 
-      var threat = Assert.Single( results.Threats );
+      Assert.Equal( 2, results.Threats.Count );
+      Assert.Empty( results.Threats[ 0 ].Traces );
+      var threat = results.Threats[ 1 ];
       Assert.Equal( "Trojan.Sample", threat.Name );
       Assert.Equal( "http://localhost/author", threat.AuthorUrl );
       Assert.Equal( "Quarantine", threat.AdviseTypeStr );
@@ -114,15 +116,15 @@ namespace Tests
       Assert.Equal( new[] { 1, 4242 }, new[] { ignoredBack.Source, ignoredBack.Id } );
       Assert.Equal( ignored.DateTimeAdded, ignoredBack.DateTimeAdded );
 
-      var app = new KnownApp( 1, "sig", "/usr/bin/app", 2, false, 3, new DateTime( 2026, 12, 1 ) );
+      var app = new KnownApp( 1, "sig", "/opt/R&D/app", 2, false, 3, new DateTime( 2026, 12, 1 ) );
       var appBack = new KnownApp( Reader( app.AppStr ) );
-      Assert.Equal( "/usr/bin/app", appBack.FilePath );
+      Assert.Equal( "/opt/R&D/app", appBack.FilePath );
       Assert.True( appBack.Dirty );
       Assert.Equal( app.DateTimeAdded, appBack.DateTimeAdded );
 
-      var schedule = new ScanSchedule( 1, "Nightly", 2, new DateTime( 2026, 1, 1, 1, 30, 0 ), true, false, false, false, false, true, false, true );
+      var schedule = new ScanSchedule( 1, "Mon & \"Fri\"", 2, new DateTime( 2026, 1, 1, 1, 30, 0 ), true, false, false, false, false, true, false, true );
       var scheduleBack = new ScanSchedule( Reader( schedule.ScheduleStr ) );
-      Assert.Equal( "Nightly", scheduleBack.ScanScheduleName );
+      Assert.Equal( "Mon & \"Fri\"", scheduleBack.ScanScheduleName );
       Assert.Equal( "01:30", scheduleBack.DateTimeToTimeStr( scheduleBack.StartTime ) );
       Assert.Equal( "Sunday, Friday", scheduleBack.DaysStr );
       Assert.Equal( "Enabled", scheduleBack.EnabledStr );

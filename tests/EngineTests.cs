@@ -83,23 +83,24 @@ namespace Tests
       Assert.Null( protectionBack.GetMonitor( 9 ) );
       Assert.Equal( new[] { "exe", "scr" }, protectionBack.Extensions.Select( e => e.Extension ) );
 
-      var email = new EmailConfig( _com ) { MaxAttachmentSizeMB = 25 };
+      var email = new EmailConfig( _com ) { MaxAttachmentSizeMB = 25, UndeliveredSubjectPrefix = "[Virus & \"Spam\"]" };
       email.Monitors[ 0 ].Port = 995;
       email.Save();
       var emailBack = new EmailConfig( _com );
       Assert.Equal( 25, emailBack.MaxAttachmentSizeMB );
       Assert.Equal( 995, emailBack.Monitors[ 0 ].Port );
+      Assert.Equal( "[Virus & \"Spam\"]", emailBack.UndeliveredSubjectPrefix );
 
       var scanner = new ScannerOptions( _com ) { DaysToKeepQuarantinedItems = 90 };
       scanner.Schedules[ 0 ].Disable();
       scanner.IgnoredThreats.Add( new IgnoredThreat( 0, 4242, "2026-12-01T10:00:00" ) );
-      scanner.DeepSettings.AddFolder( "/srv" );
+      scanner.DeepSettings.AddFolder( "/srv/R&D" );
       scanner.Save();
       var scannerBack = new ScannerOptions( _com );
       Assert.Equal( 90, scannerBack.DaysToKeepQuarantinedItems );
       Assert.False( scannerBack.Schedules[ 0 ].Enabled );
       Assert.Equal( 4242, Assert.Single( scannerBack.IgnoredThreats ).Id );
-      Assert.True( scannerBack.DeepSettings.FolderExists( "/srv" ) );
+      Assert.True( scannerBack.DeepSettings.FolderExists( "/srv/R&D" ) );
       Assert.Equal( 4, scannerBack.Settings.Count );
 
       var updates = new ThreatUpdates( _com ) { UpdateInterval = 6 };
@@ -109,11 +110,12 @@ namespace Tests
       Assert.Equal( 6, updatesBack.UpdateInterval );
       Assert.Equal( "file:///srv/definitions", updatesBack.SpursConfiguration.BaseURL );
 
-      var service = new ServiceOptions( _com ) { ProxyEnabled = true, Address = "proxy.local" };
+      var service = new ServiceOptions( _com ) { ProxyEnabled = true, Address = "proxy.local", UserName = "O'Brien", Password = "salt & <pepper>" };
       service.Save();
       var serviceBack = new ServiceOptions( _com );
       Assert.True( serviceBack.ProxyEnabled );
       Assert.Equal( "proxy.local", serviceBack.Address );
+      Assert.Equal( new[] { "O'Brien", "salt & <pepper>" }, new[] { serviceBack.UserName, serviceBack.Password } );
       Assert.Equal( 10, serviceBack.RoloverSizeMb );
     }
 

@@ -96,9 +96,9 @@ namespace Ave
             _scanConfigChanged = false;
             using (var str = new UnicodeStringWriter())
             {
-                // Values are inserted without XML escaping, so a quote or an ampersand in an
-                // extension or version string produces invalid XML. DefaultConfig is always
-                // written as false, and UserExtensions is always marked dirty.
+                // The version is inserted without XML escaping, so a quote or an ampersand in it
+                // produces invalid XML; each extension escapes its own text. DefaultConfig is
+                // always written as false, and UserExtensions is always marked dirty.
                 str.Write(
                     "<?xml version=\"1.0\" encoding=\"UTF-16\"?>\r\n<APConfig SchemaVersion=\"{0}\" DefaultConfig=\"{1}\" Enabled=\"{2}\" ExcludeLowRiskThreats=\"{3}\" KnownBadApplicationResponseEnum=\"{4}\" SuspiciousApplicationResponseEnum=\"{5}\" IncludeQuarantineOption=\"{6}\">\r\n\t<Monitors>\r\n\t\t{7}\r\n\t</Monitors>\r\n\t<UserExtensions IsDirty=\"true\">\r\n\t\t{8}\r\n\t</UserExtensions>\r\n</APConfig>\r\n",
                     SchemaVersion, "false", BoolToStr(Enabled), BoolToStr(ExcludeLowRiskThreats),

@@ -1,3 +1,5 @@
+using System.Security;
+
 namespace Ave
 {
     /// <summary>
@@ -25,7 +27,7 @@ namespace Ave
         {
             // Attribute names must match the UserExtension element that ApConfig writes back to
             // the service.
-            return string.Format("<UserExtension Extension=\"{0}\" Source=\"{1}\" Enabled=\"{2}\"/>", Extension, Source, BoolToStr(Enabled));
+            return string.Format("<UserExtension Extension=\"{0}\" Source=\"{1}\" Enabled=\"{2}\"/>", SecurityElement.Escape(Extension), Source, BoolToStr(Enabled));
         }
         #endregion
     }

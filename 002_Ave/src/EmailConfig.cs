@@ -5,6 +5,7 @@ using System.Xml;
 using Interop.NorveLin;
 using System.Threading;
 using System.IO;
+using System.Security;
 
 namespace Ave
 {
@@ -157,12 +158,12 @@ namespace Ave
             using (var str = new UnicodeStringWriter())
             {
                 // SchemaVersion is fixed at 4.0.0 and DefaultConfig at false, whatever was parsed.
-                // Text values are inserted without XML escaping.
+                // Text values are XML-escaped.
                 str.Write("<?xml version=\"1.0\" encoding=\"UTF-16\"?>\r\n<EmailConfig SchemaVersion=\"4.0.0\" DefaultConfig=\"false\" MaxAttachmentSizeMB=\"{0}\" Action=\"{1}\" AttachmentCleanedText=\"{2}\" AttachmentQuarantinedText=\"{3}\" AttachmentDeletedText=\"{4}\" \r\nAppendedTextInboundEnabled=\"{5}\" AppendedTextOutboundEnabled=\"{6}\" AppendedTextInbound=\"{7}\" AppendedTextOutbound=\"{8}\" UndeliveredSubjectPrefix=\"{9}\" UndeliveredBodyText=\"{10}\" SMTPErrorString=\"{11}\" \r\nEnabled=\"{12}\" OutlookClientEnabled=\"{13}\" OutlookExpressClientEnabled=\"{14}\" OtherClientEnabled=\"{15}\" CloseEmailWindowMsg=\"{16}\" BadUrlReplacementText=\"{17}\" BadUrlCheckingEnabled=\"{18}\" BadUrlActionEnum=\"{19}\" \r\nWindowsLiveMailClientEnabled=\"{20}\" SpamFilteringEnabled=\"{21}\">\r\n\t<Monitors>\r\n\t\t{22}\r\n\t</Monitors>\r\n\t</EmailConfig>",
-                    MaxAttachmentSizeMB, Action, AttachmentCleanedText, AttachmentQuarantinedText, AttachmentDeletedText,
-                    BoolToStr(AppendedTextInboundEnabled), BoolToStr(AppendedTextOutboundEnabled), AppendedTextInbound, AppendedTextOutbound, UndeliveredSubjectPrefix, UndeliveredBodyText,
-                    SMTPErrorString, BoolToStr(Enabled), BoolToStr(OutlookClientEnabled), BoolToStr(OutlookExpressClientEnabled),
-                    BoolToStr(OtherClientEnabled), CloseEmailWindowMsg, BadUrlReplacementText, BoolToStr(BadUrlCheckingEnabled), BadUrlActionEnum,
+                    MaxAttachmentSizeMB, Action, SecurityElement.Escape(AttachmentCleanedText), SecurityElement.Escape(AttachmentQuarantinedText), SecurityElement.Escape(AttachmentDeletedText),
+                    BoolToStr(AppendedTextInboundEnabled), BoolToStr(AppendedTextOutboundEnabled), SecurityElement.Escape(AppendedTextInbound), SecurityElement.Escape(AppendedTextOutbound), SecurityElement.Escape(UndeliveredSubjectPrefix), SecurityElement.Escape(UndeliveredBodyText),
+                    SecurityElement.Escape(SMTPErrorString), BoolToStr(Enabled), BoolToStr(OutlookClientEnabled), BoolToStr(OutlookExpressClientEnabled),
+                    BoolToStr(OtherClientEnabled), SecurityElement.Escape(CloseEmailWindowMsg), SecurityElement.Escape(BadUrlReplacementText), BoolToStr(BadUrlCheckingEnabled), BadUrlActionEnum,
                     BoolToStr(WindowsLiveMailClientEnabled), BoolToStr(SpamFilteringEnabled), AllMonitors);
                 ((ISBEmailAV)_com.EmailAv).SetConfig(str.ToString());
             }

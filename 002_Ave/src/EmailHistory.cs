@@ -26,10 +26,11 @@ namespace Ave
             GetAllHistoryFiles(path);
 
             // Files that vanished or are still held open by the service are skipped. They are not
-            // read half-written.
+            // read half-written. A file that does not parse is skipped too.
             foreach (var t in Files)
                 if(File.Exists(t) && !FileIsLocked(new FileInfo(t)))
-                    EmHistoryFiles.Add(new EmailHistoryFile(t));
+                    try { EmHistoryFiles.Add(new EmailHistoryFile(t)); }
+                    catch (Exception) { }
         }
 
         private void GetAllHistoryFiles(string path)

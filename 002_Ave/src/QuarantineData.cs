@@ -171,10 +171,9 @@ namespace Ave
         public string FullPath { get; private set; }
         public string FileName { get { return _fileName; } }
         /// <summary>
-        /// This subtracts a UTC stamp from local Now, so the count of whole days can be off by the
-        /// UTC offset around a day boundary.
+        /// Whole days from the UTC stamp to the current UTC time.
         /// </summary>
-        public string AgeStr { get { return string.Format(Translation.Strings.QuarantineFile_AgeStr__0__days, (DateTime.Now - DateTimeStampUTC).Days); } }
+        public string AgeStr { get { return string.Format(Translation.Strings.QuarantineFile_AgeStr__0__days, (DateTime.UtcNow - DateTimeStampUTC).Days); } }
         /// <summary>
         /// Guid.ToString gives the "D" form, so this adds the braces. The empty Guid prints as
         /// zeros in braces.

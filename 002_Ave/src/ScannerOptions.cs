@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Text;
 using System.Xml;
 using Interop.NorveLin;
@@ -380,8 +381,8 @@ namespace Ave
             _scanConfigChanged = false;
             // Many attributes are fixed literals, such as MaxCheckFileLen 6291456, MinCheckFileLen
             // 1024, both scan dates and RemovalText, so the like-named properties are not sent.
-            // The placeholders are out of order: {12} and {13} come first in the text but are the
-            // last arguments.
+            // The placeholders are out of order: {12} and {13} come first in the text but follow
+            // {11} in the arguments.
             var configStr =
                     "<?xml version=\"1.0\" encoding=\"UTF-16\"?>\r\n" +
                     "<ScanConfig SchemaVersion=\"4.0.0\" DefaultConfig=\"false\" " +
@@ -390,8 +391,8 @@ namespace Ave
                     "ScanStartTimeWindowMinutes=\"0\" CheckForUpdatesBeforeScan=\"{2}\" MissedScanActionEnum=\"{3}\" MissedScanDelayIntervalMinutes=\"{4}\" \r\n" +
                     "NextScheduledScanDateTime=\"2014-07-16T01:00:00\" CookieDefaultAction=\"0\" LastScanDateTime=\"2014-07-14T16:08:31\" LastScanType=\"0\" \r\n" +
                     "ScanDetailCBIntervalMS=\"100\" WakeupOnScheduledScan=\"{5}\" SBCS_OPT_FIND_LOW_RISK=\"{6}\" ScanUSBDrivesUponInsertion=\"{7}\" \r\n" +
-                    "InterruptActiveScanForUSBScan=\"false\" AllowUsersToRightClickScan=\"true\" UseAdvancedDetectionEngine=\"true\" RemovalText=\"Malicious content removed\" \r\n" +
-                    "UseFileCacheManual=\"true\">\r\n" +
+                    "InterruptActiveScanForUSBScan=\"{14}\" AllowUsersToRightClickScan=\"{15}\" UseAdvancedDetectionEngine=\"{16}\" RemovalText=\"Malicious content removed\" \r\n" +
+                    "UseFileCacheManual=\"{17}\">\r\n" +
                     "\t<ScanSchedules>\r\n" +
                         "{8}\r\n" +
                     "\t</ScanSchedules>\r\n" +
@@ -426,7 +427,11 @@ namespace Ave
                     AllIgnoredThreats, 
                     AllKnownApps, 
                     DaysToKeepHistoryAndEventItems, 
-                    DaysToKeepQuarantinedItems);
+                    DaysToKeepQuarantinedItems,
+                    BoolToStr(InterruptActiveScanForUSBScan),
+                    BoolToStr(AllowUsersToRightClickScan),
+                    BoolToStr(UseAdvancedDetectionEngine),
+                    BoolToStr(UseFileCacheManual));
 
                 ((ISBScanControl)Com.ScanController).SetConfig(writer.ToString());
             } //end using
@@ -616,7 +621,7 @@ namespace Ave
             {
                 // Dirty is always written as "true", whatever the Dirty property holds.
                 return String.Format("<KnownApp KnownTypeEnum=\"{0}\" Signature=\"{1}\" FilePath=\"{2}\" FilePathType=\"{3}\" Dirty=\"true\" Source=\"{4}\" DateTimeAdded=\"{5}\"/>",
-                    KnownTypeEnum, Signature, FilePath, FilePathType, Source, DateTimeToWeirdDateTime(DateTimeAdded));
+                    KnownTypeEnum, SecurityElement.Escape(Signature), SecurityElement.Escape(FilePath), FilePathType, Source, DateTimeToWeirdDateTime(DateTimeAdded));
             }
         }
         #endregion
@@ -635,8 +640,8 @@ namespace Ave
         {
             get
             {
-                // The folder is inserted unescaped into the Path attribute.
-                return String.Format("<Paths Path=\"{0}\"/>", _folder);
+                // The folder is XML-escaped into the Path attribute.
+                return String.Format("<Paths Path=\"{0}\"/>", SecurityElement.Escape(_folder));
             }
         }
 
@@ -775,11 +780,10 @@ namespace Ave
         {
             get
             {
-                // StartTime is sent as HH:mm only, so its date part is lost. The name is inserted
-                // unescaped.
+                // StartTime is sent as HH:mm only, so its date part is lost. The name is XML-escaped.
                 return String.Format("<ScanSchedule ScheduleID=\"{0}\" ScanScheduleName=\"{1}\" ScanType=\"{2}\" StartTime=\"{3}\" EnableSun=\"{4}\" EnableMon=\"{5}\" EnableTue=\"{6}\" EnableWed=\"{7}\" EnableThu=\"{8}\" EnableFri=\"{9}\" EnableSat=\"{10}\" Enabled=\"{11}\" UseFileCache=\"{12}\"></ScanSchedule>",
                                     ScheduleID,
-                                    ScanScheduleName,
+                                    SecurityElement.Escape(ScanScheduleName),
                                     ScanType,
                                     DateTimeToTimeStr(StartTime),
                                     BoolToStr(EnableSun),

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Xml;
 using Interop.NorveLin;
 using System.Threading;
@@ -179,9 +180,8 @@ namespace Ave
                 "Language=\"{4}\" " +
                 "Vendor=\"{5}\"/>";
 
-            // Values are inserted without XML escaping, so a quote, "<" or "&" in a string
-            // property would make the document malformed.
-            return String.Format(configStr, BaseURL, ProductID, StageID, PackageType, Language, Vendor);
+            // String values are XML-escaped.
+            return String.Format(configStr, SecurityElement.Escape(BaseURL), ProductID, StageID, SecurityElement.Escape(PackageType), SecurityElement.Escape(Language), SecurityElement.Escape(Vendor));
         }
     }
 
@@ -268,8 +268,8 @@ namespace Ave
             // The flag is cleared before sending, so only a confirmation of this send ends the
             // wait below.
             _serviceConfigChanged = false;
-            // String values, including Password, are inserted unescaped into attributes and must
-            // not contain quotes, "<" or "&". RoloverSizeMb is written as RollOverSizeMB.
+            // The logged-in user and the proxy's address, user name, password and domain are
+            // XML-escaped. RoloverSizeMb is written as RollOverSizeMB.
             var configStr =
                 "<?xml version=\"1.0\" encoding=\"UTF-16\"?>" +
                 "<ServiceConfig " +
@@ -310,7 +310,7 @@ namespace Ave
                     BoolToStr(OptInToThreatNet),
                     BoolToStr(OptInToThreatNetFiles),
                     BoolToStr(EmailAv),
-                    LastLoggedInUser,
+                    SecurityElement.Escape(LastLoggedInUser),
                     BoolToStr(AllowAutoNet),
                     BoolToStr(PowerSaveMode),
                     SiteId,
@@ -320,11 +320,11 @@ namespace Ave
                     BoolToStr(ProxyEnabled),
                     BoolToStr(UseAuth),
                     AuthType, 
-                    Address, 
+                    SecurityElement.Escape(Address), 
                     Port, 
-                    UserName, 
-                    Password, 
-                    Domain);
+                    SecurityElement.Escape(UserName), 
+                    SecurityElement.Escape(Password), 
+                    SecurityElement.Escape(Domain));
 
                 ((ISBService)Com.ServiceController).SetConfig(writer.ToString());
             } //end using

@@ -24,7 +24,8 @@ namespace Ave
 
             foreach (var t in Files)
                 if(File.Exists(t) && !FileIsLocked(new FileInfo(t)))
-                    EventFiles.Add(new EventFile(t));
+                    try { EventFiles.Add(new EventFile(t)); }
+                    catch (Exception) { }
         }
 
         private void GetAllHistoryFiles(string path)

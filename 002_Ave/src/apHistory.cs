@@ -21,10 +21,12 @@ namespace Ave
             GetAllHistoryFiles(finalDir);
             foreach (string file in Files)
             {
-                // Missing or locked files are left out instead of being opened.
+                // Missing or locked files are left out instead of being opened, and a file that
+                // does not parse is left out too.
                 if (File.Exists(file) && !FileIsLocked(new FileInfo(file)))
                 {
-                    ApHistoryFiles.Add(new ApHistFile(file));
+                    try { ApHistoryFiles.Add(new ApHistFile(file)); }
+                    catch (Exception) { }
                 }
             }
         }

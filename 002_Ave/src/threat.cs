@@ -55,8 +55,9 @@ namespace Ave
                 }
 
                 // A plain if rather than else-if, so the traces element is checked even when the
-                // node was matched above.
-                if (rdr.Name == "traces" && rdr.IsStartElement())
+                // node was matched above. An empty traces element has no end tag and holds no
+                // traces, so it is passed over.
+                if (rdr.Name == "traces" && rdr.IsStartElement() && !rdr.IsEmptyElement)
                 {
                     // Steps past the traces start tag. Each Trace constructor is expected to
                     // advance the reader, otherwise this loop never ends.
