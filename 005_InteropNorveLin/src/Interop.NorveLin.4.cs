@@ -473,7 +473,7 @@ namespace Interop.NorveLin
         SBEmailAV_StateOutlookEnabledBit = 1 << 0,
         SBEmailAV_StateOEEnabledBit = 1 << 1,
         SBEmailAV_StateTDIEnabledBit = 1 << 2,
-        SBEmailAV_StateWLMailEnabledBit = 3,
+        SBEmailAV_StateWLMailEnabledBit = 1 << 4,
         /// <summary>
         /// This bit marks a driver error, not an enabled client. It can be set together with the
         /// enabled bits.
