@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
 using Bo;
 using HelperClass;
 using Xunit;
@@ -64,7 +66,7 @@ namespace Tests
       Logger.AppendLine( "scan engine did not answer", "Test", true );
       using ( var server = new BackOfficeServer() )
       {
-        new AdditionalStats( AdditionalStats.WhatStats.BugReport, false, "it broke" ).Send( false );
+        new AdditionalStats( AdditionalStats.WhatStats.BugReport, false, "it broke & restarted" ).Send( false );
         new AdditionalStats( AdditionalStats.WhatStats.StartupStats, true, "startup" ).Send( false );
 
         string report = Assert.Single( server.Records( "bugreport" ) );
@@ -72,8 +74,9 @@ namespace Tests
         Assert.Contains( "&mac=" + Helper.GetMacAddress() + "&", report );
         Assert.Contains( "&language=" + Helper.MyCultureInfo() + "&", report );
         Assert.Contains( "&labelid=1005&", report );
-        Assert.Contains( "&reason=it broke&machineid=" + FingerPrint.MachineId + "&registered=0&log=", report );
-        Assert.Contains( "Test: scan engine did not answer", report );
+        var fields = report.Split( '\t' )[ 1 ].Split( '&' ).Select( f => f.Split( '=' ) ).ToDictionary( f => f[ 0 ], f => WebUtility.UrlDecode( f[ 1 ] ) );
+        Assert.Equal( new[] { "it broke & restarted", FingerPrint.MachineId, "0" }, new[] { fields[ "reason" ], fields[ "machineid" ], fields[ "registered" ] } );
+        Assert.Contains( "Test: scan engine did not answer", fields[ "log" ] );
         Assert.Contains( "&registered=1&", Assert.Single( server.Records( "startupstats" ) ) );
       }
     }

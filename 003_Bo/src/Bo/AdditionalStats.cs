@@ -116,10 +116,10 @@ namespace Bo
         Environment.OSVersion.Version,
         BoolToString( Helper.Is64BitOS ),
         Helper.ApplicationVersionStr,
-        Helper.MySqlEscape( _reason ),
+        WebUtility.UrlEncode( Helper.MySqlEscape( _reason ) ),
         Helper.MySqlEscape( FingerPrint.MachineId ),
         BoolToString( _registered ),
-        Logger.LogText);
+        WebUtility.UrlEncode( Logger.LogText ));
       return returnStr;
     }
 
