@@ -92,11 +92,11 @@ namespace InstCtrl
                 {
                     Stream dataStream = request.GetRequestStream();
                     dataStream.Write(byteArray, 0, byteArray.Length);
+                    dataStream.Close();
                     using (WebResponse response = request.GetResponse())
                     {
-                        // The request stream is not disposed, and this variable is reused for the
-                        // response stream. Only the response stream is closed by the using blocks
-                        // and the explicit Close.
+                        // The request stream is closed above, and this variable is reused for the
+                        // response stream, which the using blocks and the explicit Close close.
                         dataStream = response.GetResponseStream();
                         if (dataStream == null) return;
                         using (StreamReader reader = new StreamReader(dataStream))
@@ -167,6 +167,7 @@ namespace InstCtrl
                 {
                     Stream dataStream = request.GetRequestStream();
                     dataStream.Write(byteArray, 0, byteArray.Length);
+                    dataStream.Close();
                     using (WebResponse response = request.GetResponse())
                     {
                         dataStream = response.GetResponseStream();
