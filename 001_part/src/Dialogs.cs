@@ -129,12 +129,12 @@ public sealed partial class RiskAlertForm : Form
         this.detailLabel.Text = StringResources.GetDetailText();
         this.hintLabel.Text = StringResources.GetHintText();
         this.closeButton.Text = StringResources.GetCloseText();
-        if (this.reporting.KnownAsEnumParent == 2 || this.reporting.KnownAsEnumParent == 5)
+        if (this.reporting.KnownAsEnumParent == (int) SBActiveProtection_KnownTypeEnum.SBActiveProtection_KnownTypeBad || this.reporting.KnownAsEnumParent == (int) SBActiveProtection_KnownTypeEnum.SBActiveProtection_KnownTypeUserBad)
         {
             this.pathLabel.Text = this.reporting.FilePathParent;
             return;
         }
-        if (this.reporting.KnownAsEnumFile == 2 || this.reporting.KnownAsEnumFile == 5)
+        if (this.reporting.KnownAsEnumFile == (int) SBActiveProtection_KnownTypeEnum.SBActiveProtection_KnownTypeBad || this.reporting.KnownAsEnumFile == (int) SBActiveProtection_KnownTypeEnum.SBActiveProtection_KnownTypeUserBad)
         {
             this.pathLabel.Text = this.reporting.FilePathFile;
             return;
@@ -271,7 +271,6 @@ public sealed partial class ThreatDetailsForm : Form
         {
             this.typeNameLabel.Text = j.hn(-636062538);
             this.sourceLabel.Text = j.hn(-636062538);
-            this.typeNameLabel.Text = j.hn(-636062538);
             this.threatDataLabel.Text = j.hn(-636062538);
             this.threatLevelLabel.Text = j.hn(-636062538);
             this.categoryLabel.Text = j.hn(-636062538);
@@ -658,7 +657,7 @@ public sealed class ConfirmPromptForm : Form
         this.yesButton.Text = StringResources.GetYesButtonText();
         if (string.IsNullOrEmpty(updateName))
         {
-            this.messageLabel.Text = string.Format(StringResources.GetDefaultMessageText(), new object[0]);
+            this.messageLabel.Text = string.Format(StringResources.GetDefaultMessageText());
             return;
         }
         this.messageLabel.Text = string.Format(StringResources.GetMessageFormat(), updateName);
@@ -679,9 +678,7 @@ public sealed class ConfirmPromptForm : Form
 
     private void ConfirmPromptForm_Load(object sender, EventArgs e)
     {
-        int taskbarHeight;
-        Rectangle bounds = Screen.PrimaryScreen.Bounds;
-        taskbarHeight = bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
+        int taskbarHeight = Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
         this.DesktopLocation = new Point(Screen.PrimaryScreen.Bounds.Width - base.Width - 10, Screen.PrimaryScreen.Bounds.Height - taskbarHeight - base.Height - 10);
     }
 
