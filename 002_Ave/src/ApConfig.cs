@@ -25,14 +25,14 @@ namespace Ave
         /// </summary>
         private void ActiveProtectionOnApConfigChangeCb()
         {
-            _scanConfigChanged = true;
+            _apConfigChanged = true;
         }
 
         #endregion
 
         #region Fields
 
-        private bool _scanConfigChanged;
+        private bool _apConfigChanged;
         #endregion
 
         /// <summary>
@@ -45,9 +45,9 @@ namespace Ave
             Monitors = new List<ApMonitor>();
             Extensions = new List<ApExtension>();
             // GetConfig fills it through the out parameter.
-            string temp = "";
-            ((ISBActiveProtection)com.ActiveProtection).GetConfig(out temp);
-            ParseResults(temp);
+            string config;
+            com.ActiveProtection.GetConfig(out config);
+            ParseResults(config);
             com.ActiveProtection.APConfigChangeCB += ActiveProtectionOnApConfigChangeCb;
         }
 
@@ -93,7 +93,7 @@ namespace Ave
         {
             // The flag is cleared before writing, so a change callback that arrives during
             // SetConfig marks the configuration as changed again.
-            _scanConfigChanged = false;
+            _apConfigChanged = false;
             using (var str = new UnicodeStringWriter())
             {
                 // The version is inserted without XML escaping, so a quote or an ampersand in it
@@ -104,7 +104,7 @@ namespace Ave
                     SchemaVersion, "false", BoolToStr(Enabled), BoolToStr(ExcludeLowRiskThreats),
                     KnownBadApplicationResponseEnum, SuspiciousApplicationResponseEnum,
                     BoolToStr(IncludeQuarantineOption), AllMonitors, AllExtensions);
-                ((ISBActiveProtection)Com.ActiveProtection).SetConfig(str.ToString());
+                Com.ActiveProtection.SetConfig(str.ToString());
             }
         }
 

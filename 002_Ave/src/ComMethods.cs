@@ -62,7 +62,7 @@ namespace Ave
         /// </summary>
         public static bool TestService(out string reason)
         {
-            var state = new SBService_StateEnum();
+            SBService_StateEnum state;
             var retVal = false;
             reason = "";
 
@@ -115,8 +115,8 @@ namespace Ave
             {
                 // GetScanState also reports whether this is a custom scan. That flag is dropped
                 // here.
-                sbyte isCustomScan = 0;
-                SBScanControl_StateEnum state = default(SBScanControl_StateEnum);
+                sbyte isCustomScan;
+                SBScanControl_StateEnum state;
                 ScanController.GetScanState(out state, out isCustomScan);
                 return state;
             }
@@ -128,8 +128,8 @@ namespace Ave
         {
             get
             {
-                SBActiveProtection_StateEnum eState = default(SBActiveProtection_StateEnum);
-                SBActiveProtection_StatusEnum eStatus = default(SBActiveProtection_StatusEnum);
+                SBActiveProtection_StateEnum eState;
+                SBActiveProtection_StatusEnum eStatus;
                 // State and status come from the same call. Reading ApState and then ApStatus
                 // makes two calls, and the two values may not match.
                 ActiveProtection.GetAPState(out eState, out eStatus);
@@ -143,8 +143,8 @@ namespace Ave
         {
             get
             {
-                SBActiveProtection_StateEnum eState = default(SBActiveProtection_StateEnum);
-                SBActiveProtection_StatusEnum eStatus = default(SBActiveProtection_StatusEnum);
+                SBActiveProtection_StateEnum eState;
+                SBActiveProtection_StatusEnum eStatus;
                 ActiveProtection.GetAPState(out eState, out eStatus);
                 return eStatus;
             }

@@ -33,7 +33,7 @@ namespace Ave
         {
             _com = com;
             string config;
-            ((ISBEmailAV)com.EmailAv).GetConfig(out config);
+            com.EmailAv.GetConfig(out config);
             ParseResults(config);
             com.EmailAv.add_EmailAVConfigChangeCB(EmailAv_EmailAVConfigChangeCB);
         }
@@ -165,7 +165,7 @@ namespace Ave
                     SecurityElement.Escape(SMTPErrorString), BoolToStr(Enabled), BoolToStr(OutlookClientEnabled), BoolToStr(OutlookExpressClientEnabled),
                     BoolToStr(OtherClientEnabled), SecurityElement.Escape(CloseEmailWindowMsg), SecurityElement.Escape(BadUrlReplacementText), BoolToStr(BadUrlCheckingEnabled), BadUrlActionEnum,
                     BoolToStr(WindowsLiveMailClientEnabled), BoolToStr(SpamFilteringEnabled), AllMonitors);
-                ((ISBEmailAV)_com.EmailAv).SetConfig(str.ToString());
+                _com.EmailAv.SetConfig(str.ToString());
             }
             // Blocks the caller, checking every 50 ms, until the service callback sets
             // _configSaved. If the callback never fires, this waits forever.

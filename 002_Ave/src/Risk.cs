@@ -109,12 +109,12 @@ public class Risk
             Category = category;
             ThreatId = threatId;
             
-            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId,out Found,out AdviceDescription,out ShortDescription,out CategoryName,out CustomData,out ThreatData,out AuthorUrl,out TypeName,out Author,out CanQuarantine,out OptionLevel,out ThreatLevel,out CategoryId,out AdviseType);
+            com.ThreatDefsController.QueryThreatData(ThreatId,out Found,out AdviceDescription,out ShortDescription,out CategoryName,out CustomData,out ThreatData,out AuthorUrl,out TypeName,out Author,out CanQuarantine,out OptionLevel,out ThreatLevel,out CategoryId,out AdviseType);
             // AdviseType arrives as a uint and is cast to the cleaner action enum only to pick its
             // translated text.
             AdviseTypeStr = HelperClass.EnumTranslator.Translate((SBScanControl_CleanerActionEnum)AdviseType);
             // ThreatLevel is a byte widened to int for the level translator.
-            ThreatLevelStr = HelperClass.EnumTranslator.TranslateThreatLevel((int)ThreatLevel);
+            ThreatLevelStr = HelperClass.EnumTranslator.TranslateThreatLevel(ThreatLevel);
 
             // Reached only if the query and both translations succeed, so true means every queried
             // field and both translated strings are set.
@@ -143,9 +143,9 @@ public class Risk
             // This overload never sets TraceType, Name or Category; they stay null.
             ThreatId = threatId;
 
-            ((ISBThreatDefinitions)com.ThreatDefsController).QueryThreatData(ThreatId, out Found, out AdviceDescription, out ShortDescription, out CategoryName, out CustomData, out ThreatData, out AuthorUrl, out TypeName, out Author, out CanQuarantine, out OptionLevel, out ThreatLevel, out CategoryId, out AdviseType);
+            com.ThreatDefsController.QueryThreatData(ThreatId, out Found, out AdviceDescription, out ShortDescription, out CategoryName, out CustomData, out ThreatData, out AuthorUrl, out TypeName, out Author, out CanQuarantine, out OptionLevel, out ThreatLevel, out CategoryId, out AdviseType);
             AdviseTypeStr = HelperClass.EnumTranslator.Translate((SBScanControl_CleanerActionEnum)AdviseType);
-            ThreatLevelStr = HelperClass.EnumTranslator.TranslateThreatLevel((int)ThreatLevel);
+            ThreatLevelStr = HelperClass.EnumTranslator.TranslateThreatLevel(ThreatLevel);
 
             DataQuerySuccess = true;
             }

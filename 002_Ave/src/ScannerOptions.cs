@@ -31,7 +31,7 @@ namespace Ave
             IgnoredThreats = new List<IgnoredThreat>();
             KnownApps = new List<KnownApp>();
             string config;
-            ((ISBScanControl)com.ScanController).GetConfig(out config);
+            com.ScanController.GetConfig(out config);
             using (var rdr = XmlReader.Create(new StringReader(config), new XmlReaderSettings { IgnoreWhitespace = true, IgnoreComments = true }))
             {
                 rdr.Read();
@@ -433,7 +433,7 @@ namespace Ave
                     BoolToStr(UseAdvancedDetectionEngine),
                     BoolToStr(UseFileCacheManual));
 
-                ((ISBScanControl)Com.ScanController).SetConfig(writer.ToString());
+                Com.ScanController.SetConfig(writer.ToString());
             } //end using
             
             // Polls every 50 ms with no timeout until the scan-config change callback sets the

@@ -24,7 +24,7 @@ namespace Ave
             : base(com)
         {
             string config;
-            ((ISBThreatDefinitions)com.ThreatDefsController).GetConfig(out config);
+            com.ThreatDefsController.GetConfig(out config);
             using (var rdr = XmlReader.Create(new StringReader(config)))
             {
                 rdr.ReadToFollowing("DefinitionUpdateConfig");
@@ -116,7 +116,7 @@ namespace Ave
                     DateTimeToWeirdDateTime(LastUpdateDateTime),
                     SpursConfiguration);
 
-                ((ISBThreatDefinitions)Com.ThreatDefsController).SetConfig(writer.ToString());
+                Com.ThreatDefsController.SetConfig(writer.ToString());
             } 
             
             // Blocks the calling thread with no timeout, polling every 50 ms, until the change
@@ -225,7 +225,7 @@ namespace Ave
             : base(com)
         {
             string config;
-            ((ISBService)com.ServiceController).GetConfig(out config);
+            com.ServiceController.GetConfig(out config);
             using (var rdr = XmlReader.Create(new StringReader(config)))
             {
                 rdr.ReadToFollowing("ServiceConfig");
@@ -326,7 +326,7 @@ namespace Ave
                     SecurityElement.Escape(Password), 
                     SecurityElement.Escape(Domain));
 
-                ((ISBService)Com.ServiceController).SetConfig(writer.ToString());
+                Com.ServiceController.SetConfig(writer.ToString());
             } //end using
             
             // Waits without a timeout, polling every 50 ms, for the service's change callback.

@@ -15,9 +15,9 @@ namespace Ave
         {
             Files = new List<string>();
             ServiceHistoryFiles = new List<ServiceHistFile>();
-            string temp = string.Empty;
-            ((ISBService)com.ServiceController).GetApplicationFolder(out temp);
-            string finalDir = Path.Combine(temp, "History");
+            string folder = string.Empty;
+            com.ServiceController.GetApplicationFolder(out folder);
+            string finalDir = Path.Combine(folder, "History");
             GetAllHistoryFiles(finalDir);
             foreach (string file in Files)
             {
