@@ -70,8 +70,7 @@ namespace Bo
             {
               using ( var sr = new StreamReader( streamRead ) )
               {
-                // ReSharper disable once UnusedVariable
-                string result = sr.ReadToEnd();
+                sr.ReadToEnd();
               }
             }
           }
@@ -103,7 +102,7 @@ namespace Bo
       string checkString = Registration.ByteArrToString( check );
 
       // ReSharper disable once LocalizableElement
-      string returnStr = string.Format(
+      return string.Format(
         "{0}=1&key={1}&reghash={2}&genhash={3}&mac={4}&language={5}&encoding={6}&labelid={7}&osver={8}&sixfour={9}&appver={10}&reason={11}&machineid={12}&registered={13}&log={14}",
         _whatStats,
         key,
@@ -120,13 +119,11 @@ namespace Bo
         Helper.MySqlEscape( FingerPrint.MachineId ),
         BoolToString( _registered ),
         WebUtility.UrlEncode( Logger.LogText ));
-      return returnStr;
     }
 
     private static string BoolToString( bool isTrue )
     {
-      string isTrue1 = isTrue ? "1" : "0";
-      return isTrue1;
+      return isTrue ? "1" : "0";
     }
   }
 }

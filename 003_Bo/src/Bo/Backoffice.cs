@@ -33,8 +33,7 @@ namespace Bo
         // ReSharper disable once LocalizableElement
         return string.Format( "all=1&labelid={0}&mark2={1}", 1005, custom2 );
         // ReSharper disable once LocalizableElement
-        string returnStr = string.Format( "all=1&labelid={0}&mark1={1}", 1005, custom1 );
-        return returnStr;
+        return string.Format( "all=1&labelid={0}&mark1={1}", 1005, custom1 );
       }
     }
 
@@ -108,8 +107,7 @@ namespace Bo
 
           string decryptedString = crypto.DecryptStringAes( sr.ReadToEnd() );
 
-          var configuration = JsonConvert.DeserializeObject<OnlineConfiguration>( decryptedString );
-          return configuration;
+          return JsonConvert.DeserializeObject<OnlineConfiguration>( decryptedString );
         }
       }
       catch ( Exception exception )
@@ -183,8 +181,7 @@ namespace Bo
             {
               using ( var sr = new StreamReader( streamRead ) )
               {
-                string result = sr.ReadToEnd();  
-                return result;
+                return sr.ReadToEnd();
               }
             }
           }
