@@ -1,22 +1,18 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Runtime.InteropServices;
 using Interop.NorveLin;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Diagnostics;
 using HelperClass;
-using System.Runtime.CompilerServices;
 using Ave;
 
 namespace InstCtrl
 {
     static class Program
     {
-        static ComMethods _com = null;
+        static ComMethods _com;
         private static DateTime _lastStatus = DateTime.Now;
 
         private static SBThreatDefinitions_StatusEnum _status;
@@ -56,7 +52,7 @@ namespace InstCtrl
                     return 2;
             }
         }
-        #region Addinatorclass
+        #region Statistics
         private static void Send(string[] args, string install)
         {
             try
@@ -145,7 +141,7 @@ namespace InstCtrl
                 
                 DateTime startTime = DateTime.MinValue;
                 // TryParse leaves startTime at DateTime.MinValue on an empty or unreadable file,
-                // and line 105 then sends an empty start value instead of a bogus year-one
+                // and the post below then sends an empty start value instead of a bogus year-one
                 // timestamp.
                 DateTime.TryParse(readText, out startTime);
                 string mac = Helper.GetMacAddress();
@@ -241,13 +237,12 @@ namespace InstCtrl
                 _lastStatus = DateTime.Now;
                 // Each progress line gets a fresh Guid, so two reports with equal byte counts
                 // still print as different lines.
-                string progressLine = string.Format("_{0}_{1}-{2}", filesizebytes, downloadedbytes, Guid.NewGuid());
-                Console.WriteLine(progressLine);
+                Console.WriteLine("_{0}_{1}-{2}", filesizebytes, downloadedbytes, Guid.NewGuid());
                 WriteLog("CALLBACK STATUS: "+status+" "+downloadedbytes+"/"+filesizebytes, null);
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
-                WriteLog(Exception.Message,Exception.StackTrace);
+                WriteLog(exception.Message, exception.StackTrace);
             }
         }
     }
