@@ -7,9 +7,9 @@ namespace Interop.NorveLin
     /// do.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)(0x0002))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("5F6DA338-15AC-4927-BC8B-B8C52EEEC9EB")]
-    [System.Runtime.InteropServices.ClassInterface((short)0x0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("Interop.NorveLin._ISBActiveProtectionEvents\0\0")]
     public class SBActiveProtectionClass : Interop.NorveLin.ISBActiveProtection, Interop.NorveLin.SBActiveProtection, Interop.NorveLin._ISBActiveProtectionEvents_Event
     {
@@ -300,9 +300,9 @@ namespace Interop.NorveLin
     }
 
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)(0x0002))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("DB7777B6-5C67-4C49-BD93-EE9AE1F03085")]
-    [System.Runtime.InteropServices.ClassInterface((short)0x0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("Interop.NorveLin._ISBEmailAVEvents\0\0")]
     public class SBEmailAVClass : Interop.NorveLin.ISBEmailAV, Interop.NorveLin.SBEmailAV, Interop.NorveLin._ISBEmailAVEvents_Event
     {
@@ -494,9 +494,9 @@ namespace Interop.NorveLin
     /// interfaces, and events are hooked through the source interface named below.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)(0x0002))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("F2C6E6BB-C773-4941-B61B-3CBEFD46F64D")]
-    [System.Runtime.InteropServices.ClassInterface((short)0x0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("Interop.NorveLin._ISBFirewallEvents\0\0")]
     public class SBFirewallClass : Interop.NorveLin.ISBFirewall, Interop.NorveLin.SBFirewall, Interop.NorveLin._ISBFirewallEvents_Event
     {
