@@ -20,7 +20,7 @@ namespace Ave
             string folder = string.Empty;
             com.ServiceController.GetApplicationFolder(out folder);
             var path = Path.Combine(folder, "Quarantine");
-            GetAllHistoryFiles(path);
+            GetAllQuarantineFiles(path);
 
             // Unlike the history readers, this does no lock check, so a file being written can
             // make the QuarantineFile constructor throw.
@@ -31,7 +31,7 @@ namespace Ave
         /// <summary>
         /// Find all QR*.xml files in the Quarantine folder.
         /// </summary>
-        private void GetAllHistoryFiles(string path)
+        private void GetAllQuarantineFiles(string path)
         {
             var allFiles = Directory.GetFiles(path);
             foreach (var file in allFiles)

@@ -228,8 +228,8 @@ namespace Ave
                 string[] arr = desc.Split(',');
                 if(arr.Length < 2)
                     return "";
-                string first = arr[1];
-                string[] arr2 = first.Split(' ');
+                string second = arr[1];
+                string[] arr2 = second.Split(' ');
                 if(arr2.Length == 0)
                     return "";
                 return arr2[arr2.Length - 1];

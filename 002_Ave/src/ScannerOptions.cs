@@ -278,7 +278,7 @@ namespace Ave
             set;
         }
 
-        public System.DateTime NextScheduledScanDateTime
+        public DateTime NextScheduledScanDateTime
         {
             get;
             set;
@@ -290,7 +290,7 @@ namespace Ave
             set;
         }
 
-        public System.DateTime LastScanDateTime
+        public DateTime LastScanDateTime
         {
             get;
             set;
@@ -543,7 +543,7 @@ namespace Ave
             DateTimeAdded = StrToDateTime(weirdDateTime);
         }
 
-        public System.DateTime DateTimeAdded { get; set; }
+        public DateTime DateTimeAdded { get; set; }
         public int Id { get; set; }
         public int Source { get; set; }
 
@@ -578,7 +578,7 @@ namespace Ave
             DateTimeAdded = StrToDateTime(rdr.GetAttribute("DateTimeAdded"));
         }
 
-        public KnownApp(int knownTypeEnum, string signature, string filepath, int filePathType, bool dirty, int source, System.DateTime addedAt)
+        public KnownApp(int knownTypeEnum, string signature, string filepath, int filePathType, bool dirty, int source, DateTime addedAt)
         {
             KnownTypeEnum = knownTypeEnum;
             Signature = signature;
@@ -589,7 +589,7 @@ namespace Ave
             DateTimeAdded = addedAt;
         }
 
-        public System.DateTime DateTimeAdded { get; set; }
+        public DateTime DateTimeAdded { get; set; }
         public int Source { get; set; }
         public bool Dirty { get; set; }
         public int FilePathType { get; set; }
@@ -681,7 +681,7 @@ namespace Ave
         /// <summary>
         /// UseFileCache always starts as false for schedules built in code.
         /// </summary>
-        public ScanSchedule(int scheduleId, string name, int scanType, System.DateTime scanTime, bool sun, bool mon, bool tue, bool wed, bool thu, bool fri, bool sat, bool enabled)
+        public ScanSchedule(int scheduleId, string name, int scanType, DateTime scanTime, bool sun, bool mon, bool tue, bool wed, bool thu, bool fri, bool sat, bool enabled)
         {
             ScheduleID = scheduleId;
             ScanScheduleName = name;
@@ -752,7 +752,7 @@ namespace Ave
             set;
         }
 
-        public System.DateTime StartTime
+        public DateTime StartTime
         {
             get;
             set;

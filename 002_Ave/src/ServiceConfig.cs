@@ -10,7 +10,7 @@ namespace Ave
     /// <summary>
     /// Definition-update settings, sent to the service as a DefinitionUpdateConfig element.
     /// </summary>
-    public class ThreatUpdates: Options //<ThreatDefinitionConfig>
+    public class ThreatUpdates: Options
     {
         public SpursConfig SpursConfiguration;
 
@@ -48,7 +48,7 @@ namespace Ave
             com.ThreatDefsController.add_ThreatDefinitionsConfigChangeCB(ThreatDefsController_ThreatDefinitionsConfigChangeCB);
         }
 
-        public System.DateTime LastUpdateDateTime
+        public DateTime LastUpdateDateTime
         {
             get;
             set;

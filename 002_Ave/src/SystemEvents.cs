@@ -20,7 +20,7 @@ namespace Ave
             string folder = string.Empty;
             com.ServiceController.GetApplicationFolder(out folder);
             var path = Path.Combine(folder, "Events");
-            GetAllHistoryFiles(path);
+            GetAllEventFiles(path);
 
             foreach (var t in Files)
                 if(File.Exists(t) && !FileIsLocked(new FileInfo(t)))
@@ -28,7 +28,7 @@ namespace Ave
                     catch (Exception) { }
         }
 
-        private void GetAllHistoryFiles(string path)
+        private void GetAllEventFiles(string path)
         {
             var allFiles = Directory.GetFiles(path);
             foreach (var file in allFiles)
