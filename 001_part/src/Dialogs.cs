@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
-using System.Text;
 using System.Windows.Forms;
 using Ave;
 using ComponentFactory.Krypton.Toolkit;
 using HelperClass;
 using Interop.NorveLin;
-using System.Management;
 using System.Drawing;
 
 internal sealed class TrayIconManager : IDisposable
