@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using HelperClass;
-using Interop.NorveLin;
 
 namespace Ave
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security;
 using System.Xml;
-using Interop.NorveLin;
 using System.Threading;
 
 namespace Ave

@@ -1,5 +1,4 @@
 using System.Xml;
-using HelperClass;
 using Interop.NorveLin;
 
 namespace Ave
