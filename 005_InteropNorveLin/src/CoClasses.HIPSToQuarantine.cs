@@ -1,10 +1,7 @@
 namespace Interop.NorveLin
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Security;
 
     /// <summary>
     /// The event interface list is null-separated and ends in a double null, as ComSourceInterfaces

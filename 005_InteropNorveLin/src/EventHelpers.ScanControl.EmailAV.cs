@@ -1,5 +1,4 @@
 namespace Interop.NorveLin {
-	using System.Runtime.InteropServices;
 	using System;
 
 	internal sealed partial class _ISBScanControlEvents_EventProvider : Interop.NorveLin._ISBScanControlEvents_Event, IDisposable {

@@ -1,6 +1,5 @@
 namespace Interop.NorveLin
 {
-    using System;
     using System.Runtime.InteropServices;
 
     /// <summary>

@@ -1,7 +1,4 @@
 namespace Interop.NorveLin {
-	using System.Runtime.InteropServices;
-	using System;
-
 	/// <summary>
 	/// This is a service-event sink with one delegate slot per callback; the provider fills in only
 	/// the slot it advises for.
